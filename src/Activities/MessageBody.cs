@@ -1,0 +1,71 @@
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Views;
+using Android.Widget;
+using Android.Webkit;
+using Alridor.Classes;
+
+namespace Alridor.Activities
+{
+    /// <summary>
+    /// Dialog that shows one message's title and HTML body; both must be set before it is shown.
+    /// </summary>
+    public class MessageBody : DialogFragment
+    {
+        private string _body;
+        private string _title;
+
+        public static MessageBody NewInstance(Bundle bundle)
+        {
+            var fragment = new MessageBody { Arguments = bundle };
+            return fragment;
+        }
+
+        public void SetBody(string body)
+        {
+            _body = body;
+        }
+
+        public void SetTitle(string title)
+        {
+            _title = title;
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
+        {
+            var level1View = inflater.Inflate(Resource.Layout.dialog_message_body, container, false);
+
+            TextView lblTitle = level1View.FindViewById<TextView>(Resource.Id.lblTitle);
+            lblTitle.Text = _title;
+            lblTitle.Typeface = MyApp.IRANSansBold;
+
+            WebView webView = level1View.FindViewById<WebView>(Resource.Id.wv);
+            // A null base URL loads the body as plain HTML with no origin for relative links.
+            webView.LoadDataWithBaseURL(null, _body, "text/html", "UTF-8", null);
+            webView.SetWebViewClient(new MessageWebViewClient());
+
+            TextView lblConfirm = level1View.FindViewById<TextView>(Resource.Id.lblConfirm);
+            lblConfirm.Typeface = MyApp.IRANSans;
+
+            lblConfirm.Click += delegate
+            {
+                Dismiss();
+            };
+
+            return level1View;
+        }
+    }
+
+    public class MessageWebViewClient : WebViewClient
+    {
+        public override void OnPageStarted(WebView view, string url, Android.Graphics.Bitmap favicon)
+        {
+            base.OnPageStarted(view, url, favicon);
+        }
+
+        public override void OnPageFinished(WebView view, string url)
+        {
+            base.OnPageFinished(view, url);
+        }
+    }
+}

@@ -1,0 +1,234 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Android.Content;
+using Android.OS;
+using Android.Support.V4.App;
+using Android.Support.V7.App;
+using Android.Support.V7.Widget;
+using Android.Views;
+using Android.Widget;
+using Java.Lang;
+using Alridor.Classes;
+
+namespace Alridor.Activities
+{
+
+   public class SelectBolton : Fragment
+	{
+        Context parentContext;
+
+      public override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+        }
+
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
+           Bundle savedInstanceState)
+        {
+
+            var view = inflater.Inflate(Resource.Layout.SelectBoltonFragment, container, false);
+            if (Activity != null && !Activity.IsFinishing)
+            {
+                parentContext = Activity;
+
+                var btnBuy = view.FindViewById<TextView>(Resource.Id.textView1);
+                btnBuy.Typeface = MyApp.IRANSans;
+                var txtSelectedService = view.FindViewById<TextView>(Resource.Id.textView119);
+                txtSelectedService.Typeface = MyApp.IRANSans;
+                var lblName = view.FindViewById<TextView>(Resource.Id.lblFullName);
+                lblName.Typeface = MyApp.IRANSans;
+                var lblMobileNumber = view.FindViewById<TextView>(Resource.Id.textView24);
+                lblMobileNumber.Typeface = MyApp.IRANSans;
+                var lblDate = view.FindViewById<TextView>(Resource.Id.textView17);
+                lblDate.Typeface = MyApp.IRANSans;
+
+
+
+                btnBuy.Click += (a, b) =>
+                {
+                    if (!IsResumed || IsRemoving) return;
+                    if (!((Home)Activity).SupportFragmentManager.
+                                PopBackStackImmediate("ReviewPurchase", 0))
+                    {
+                        var selectService = new ReviewPurchase();
+                        Bundle args = new Bundle();
+
+                        selectService.Arguments = args;
+                        var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
+                        fragmentTransaction.Replace(Resource.Id.content_frame, selectService).AddToBackStack("ReviewPurchase").Commit();
+                    }
+
+                };
+
+            }
+
+            return view;
+        }
+
+        /// <summary>
+        /// Runs on every resume, so the list is refetched and the adapter and click handler are
+        /// rebuilt each time; selection state is re-read from the shopping cart rather than kept in
+        /// the fragment.
+        /// </summary>
+        public override async void OnResume()
+        {
+            base.OnResume();
+
+            //Set Prameter & Databind items
+            if (Activity == null || Activity.IsFinishing || !IsAdded) return;
+            // An expired cart is reported and the badge reset to zero, but loading continues so
+            // the list still shows.
+            if (ShoppingCartData.CheckTimeOut())
+            {
+                ((Home)Context).updateBasketCount(0);
+                Toast.MakeText(View.Context, Resources.GetString(Resource.String.ErrorTimeOut), ToastLength.Short).Show();
+            }
+            ServiceList.context = Context;
+            var util = new Utility();
+            var loginName = util.RetrieveFromSharedPrefString("loginName", string.Empty);
+            var strEncryptedPassExt = util.RetrieveFromSharedPrefString("pass", string.Empty);
+            ServiceList.loginName = loginName;
+            ServiceList.pass = strEncryptedPassExt;
+
+            List<BoltOnViewModel> listBoltOn;
+            try
+            {
+                ((Home)Context).ShowProgressDialog("");
+                listBoltOn = await ServiceList.getBoltonList();
+            }
+            finally
+            {
+                ((Home)Context).HideProgressDialog();
+            }
+            // The await can finish after the user has left; each check below stops work on a
+            // detached or finishing fragment.
+            if (Activity == null || Activity.IsFinishing || !IsAdded) return;
+
+            if (!IsResumed || IsRemoving) return;
+            if (listBoltOn != null && listBoltOn.Any())
+            {
+                foreach (var hsa in listBoltOn)
+                {
+                    // Restores the checked state from the basket, since freshly fetched items
+                    // carry no selection.
+                    hsa.Selected = ShoppingCartData.IsBoltonSelected(hsa);
+                }
+
+                // Sorting happens after selection is restored so that index-based lookups in the
+                // click handler refer to the sorted order.
+                listBoltOn = listBoltOn.OrderBy(r => r.SortOrder).ToList();
+            }
+
+            if (Activity == null || Activity.IsFinishing || !IsAdded) return;
+            var adapter = new SelectBoltonAdapter(Context, listBoltOn);
+
+            var recyclerViewSandvine = View.FindViewById<RecyclerView>(Resource.Id.rvSelectBoltonForBuy);
+            // Layout is reversed, so the last list item sits at the top; scrolling to Count-1
+            // shows the start of the sorted list first.
+            RecyclerView.LayoutManager mLayoutManager = new LinearLayoutManager(parentContext, LinearLayoutManager.Vertical, true);
+            recyclerViewSandvine.SetLayoutManager(mLayoutManager);
+
+            recyclerViewSandvine.SetAdapter(adapter);
+            if (listBoltOn != null && listBoltOn.Any())
+                recyclerViewSandvine.ScrollToPosition(listBoltOn.Count() - 1);
+
+            // The argument is the adapter position, which equals the index into listBoltOn because
+            // the adapter was built from this same list.
+            adapter.eventHandler += (object sender, int e) =>
+            {
+                if (Activity == null || Activity.IsFinishing || View == null || View.Context == null || !IsAdded || Context == null)
+                    return;
+                if (listBoltOn == null || !listBoltOn.Any()) return;
+
+                var selectedItem = listBoltOn[e];
+
+                // A denied add-on ignores taps entirely; it can only be re-enabled by deselecting
+                // the add-on that denied it.
+                if (listBoltOn[e] != null && !listBoltOn[e].Denied)
+                {
+
+                    // Saving and restoring the layout state keeps the scroll position steady while
+                    // several rows are redrawn.
+                    var recyclerViewState = recyclerViewSandvine.GetLayoutManager().OnSaveInstanceState();
+
+                    if (listBoltOn[e].Selected)
+                    {
+                        listBoltOn[e].Selected = false;
+                        ((Home)Context).RemoveBoltonFromBasket(listBoltOn[e]);
+                        // Deselecting clears Denied on every add-on this one denied. If two
+                        // selected add-ons deny the same third one, removing either re-enables it.
+                        if (listBoltOn[e].DeniedBoltOnIds != null && listBoltOn[e].DeniedBoltOnIds.Any())
+                        {
+                            var indxesList = new List<int>();
+
+                            foreach (var bolton in listBoltOn[e].DeniedBoltOnIds)
+                            {
+                                // An add-on listing its own id is skipped so it never disables
+                                // itself.
+                                if (bolton != listBoltOn[e].Id)
+                                {
+                                    // Ids not present in the current list give -1 and are ignored.
+                                    var indx = listBoltOn.FindIndex(b => b.Id == bolton);
+                                    if (indx > -1)
+                                    {
+                                        listBoltOn[indx].Denied = false;
+                                        indxesList.Add(indx);
+                                    }
+                                }
+                            }
+
+                            if (indxesList.Any())
+                            {
+                                foreach (var id in indxesList)
+                                {
+                                    adapter.NotifyItemChanged(id);
+                                }
+                            }
+                        }
+                    }
+                    else
+                    {
+                        listBoltOn[e].Selected = true;
+                        ((Home)Context).AddBoltonToBasket(listBoltOn[e]);
+                        // Selecting marks each conflicting add-on as Denied and redraws only those
+                        // rows, so they show as disabled.
+                        if (listBoltOn[e].DeniedBoltOnIds != null && listBoltOn[e].DeniedBoltOnIds.Any())
+                        {
+                            var indxesList = new List<int>();
+
+                            foreach (var bolton in listBoltOn[e].DeniedBoltOnIds)
+                            {
+                                if (bolton != listBoltOn[e].Id)
+                                {
+                                    var indx = listBoltOn.FindIndex(b => b.Id == bolton);
+                                    if (indx > -1)
+                                    {
+                                        listBoltOn[indx].Denied = true;
+                                        indxesList.Add(indx);
+                                    }
+                                }
+                            }
+
+                            if (indxesList.Any())
+                            {
+                                foreach (var id in indxesList)
+                                {
+                                    adapter.NotifyItemChanged(id);
+                                }
+                            }
+                        }
+                    }
+                    // The tapped row is redrawn last, after its conflicts have been updated.
+                    adapter.NotifyItemChanged(e);
+
+                    recyclerViewSandvine.GetLayoutManager().OnRestoreInstanceState(recyclerViewState);
+
+                }
+
+            };
+        }
+
+
+    }
+}
