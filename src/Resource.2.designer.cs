@@ -7,7 +7,7 @@ namespace Alridor
 	public partial class Resource
 	{
 		
-		public class Dimension
+		public partial class Dimension
 		{
 			
 			// aapt resource value: 0x7f0d0147

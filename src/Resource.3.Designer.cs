@@ -5,7 +5,7 @@ namespace Alridor {
     
     public partial class Resource {
         
-        public class Drawable {
+        public partial class Drawable {
             
             public const int abc_ab_share_pack_mtrl_alpha = 2130837504;
             
@@ -917,7 +917,7 @@ namespace Alridor {
             }
         }
         
-        public class Font {
+        public partial class Font {
             
             public const int FontLicense = 2130968576;
             

@@ -15,7 +15,7 @@ namespace Alridor {
 			}
 		}
 		
-		public class Integer {
+		public partial class Integer {
 			
 			// aapt resource value: 0x7f0a0001
 			public const int abc_config_activityDefaultDur = 2131361793;
@@ -58,7 +58,7 @@ namespace Alridor {
 			}
 		}
 		
-		public class Layout {
+		public partial class Layout {
 			
 			// aapt resource value: 0x7f040000
 			public const int abc_action_bar_title_item = 2131034112;
@@ -455,7 +455,7 @@ namespace Alridor {
 			}
 		}
 		
-		public class Menu {
+		public partial class Menu {
 			
 			// aapt resource value: 0x7f0d0000
 			public const int main = 2131820544;
@@ -471,7 +471,7 @@ namespace Alridor {
 			}
 		}
 		
-		public class Mipmap {
+		public partial class Mipmap {
 			
 			// aapt resource value: 0x7f010000
 			public const int ic_launcher = 2130903040;

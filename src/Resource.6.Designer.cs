@@ -9,7 +9,7 @@ namespace Alridor {
 	[System.CodeDom.Compiler.GeneratedCodeAttribute("Xamarin.Android.Build.Tasks", "1.0.0.0")]
 	public partial class Resource {
 		
-		public class String {
+		public partial class String {
 			
 			public const int AboutHelpDesk = 2131296545;
 			

@@ -1,6 +1,6 @@
 namespace Alridor {
     public partial class Resource {
-        public class Color {
+        public partial class Color {
                         // aapt resource value: 0x7f0b00a8
             public const int AboutUsTextBlue = 2131427496;
                         

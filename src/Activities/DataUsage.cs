@@ -6,6 +6,7 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using Alridor.Classes;
+using Alridor.Adapters;
 using static Alridor.Classes.Enums;
 using System.Collections.Generic;
 using System.Globalization;

@@ -3,7 +3,6 @@ namespace Alridor.Activities
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using Android;
     using Android.App;
     using Android.Content;
     using Android.OS;

@@ -4,7 +4,6 @@ namespace Alridor.Activities
     using System.Collections.Generic;
     using System.Linq;
     using System.Drawing;
-    using Android;
     using Android.App;
     using Android.Content;
     using Android.OS;

@@ -2,7 +2,6 @@ namespace Alridor.Activities
 {
     using System;
     using System.Linq;
-    using Android;
     using Android.App;
     using Android.Content;
     using Android.Content.PM;

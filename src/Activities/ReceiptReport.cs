@@ -17,7 +17,7 @@ using FFImageLoading;
 using FFImageLoading.Views;
 
 using Alridor.Classes;
-using Alridor.Classes.Enums;
+using static Alridor.Classes.Enums;
 
 namespace Alridor.Activities
 {
@@ -170,7 +170,7 @@ namespace Alridor.Activities
                         if (paymentReportLive)
                         {
                             callAlways = true;
-                            util.SaveToSharedPref("PaymentReportLive", "false");
+                            util.SaveToSharedPref("PaymentReportLive", false);
                         }
 
                         // Once the stamp is more than 30 minutes old it is reset to -1, so later
@@ -178,7 +178,7 @@ namespace Alridor.Activities
                         // kept but does not force a call.
                         if (DateTime.Compare(System.DateTime.Now.AddMinutes(-30), dtUpdateDataDateTime) > 0)
                         {
-                            util.SaveToSharedPref("UpdateDataLiveDateTime", -1);
+                            util.SaveToSharedPref("UpdateDataLiveDateTime", -1L);
                         }
                     }
                 }

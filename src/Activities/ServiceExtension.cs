@@ -112,7 +112,7 @@ namespace Alridor.Activities
 
                 textReserveContract.Click += (a, b) =>
                 {
-                    ReserveContract fragment = new ReserveContract();
+                    new ReserveContract().ReserveContractActivation(Context, this.OnResume);
                 };
 
                 // An upgrade is offered only when the server returns at least one higher service.

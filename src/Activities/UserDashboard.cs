@@ -132,12 +132,12 @@ namespace Alridor.Activities
 
 				btnTrafficMenu.Click += (a,b) =>
 				{
-					ShowReportsPage(loginName, pass);
+					ShowTrafficPage(loginName, pass);
 				};
 
 				btnReportsMenu.Click += (a,b) =>
 				{
-					ShowTrafficPage(loginName, pass);
+					ShowReportsPage(loginName, pass);
 				};
 
 				btnGiftMenu.Click += (a,b) =>

@@ -12,7 +12,6 @@ using Android.Widget;
 using Newtonsoft.Json;
 using Android.Provider;
 using Android.Graphics;
-using Alridor.Helpers.Activities;
 using System.Json;
 using Flurl.Http;
 

@@ -3,7 +3,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.Widget;
 using Java.Lang;
-using Alridor.Helpers.Activities;
 using System;
 using System.Json;
 

@@ -15,7 +15,6 @@ using System.Linq;
 
 using Android.Support.V7.Widget;
 using FFImageLoading;
-using Alridor.Helpers.Activities;
 
 namespace Alridor.Classes
 {

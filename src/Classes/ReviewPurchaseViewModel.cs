@@ -1,5 +1,4 @@
 using Alridor;
-using Alridor.Helpers.Activities;
 using System;
 using System.Json;
 namespace Alridor.Classes

@@ -10,7 +10,6 @@ using Android.Graphics;
 using Android.Widget;
 using Android.Views;
 using Android.Support.V7.Widget;
-using Alridor.Helpers.Activities;
 using FFImageLoading;
 using System.Json;
 
@@ -35,7 +34,7 @@ namespace Alridor.Classes
 		public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 		{
 			//Setup your layout here
-			var itemView = Resource.Layout.SelectBoltonItem;
+			var itemView = Resource.Layout.selectBoltonItem;
 
 			return new SelectTopUpAdapterViewHolder(LayoutInflater.From(parent.Context).Inflate(itemView, parent, false), clickEvent);
 		}

@@ -3,7 +3,6 @@ using Android.App;
 using Android.Support.Constraints;
 using Android.Views;
 using Android.Widget;
-using Alridor.Helpers.Activities;
 using FFImageLoading;
 
 namespace Alridor.Classes
@@ -36,7 +35,7 @@ namespace Alridor.Classes
 			view.Click += (sender, e) => eventHandler(AdapterPosition);
 
 			// The title is looked up by the id conTopUpDetailBox. It must be a TextView in
-			// SelectBoltonItem.
+			// selectBoltonItem.
 			textTitle = itemView.FindViewById<TextView>(Resource.Id.conTopUpDetailBox);
 			textPrice = itemView.FindViewById<TextView>(Resource.Id.textViewPrice);
 			textDiscountPrice = itemView.FindViewById<TextView>(Resource.Id.textViewDiscountPrice);

@@ -1,10 +1,8 @@
-using TalriRia.Address;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using FFImageLoading;
-using TalriRia.WelleTix;
 using System.Threading;
 using System.Net.Http;
 using System.Json;

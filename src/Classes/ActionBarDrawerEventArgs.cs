@@ -1,0 +1,8 @@
+using System;
+
+namespace Alridor.Classes
+{
+    public class ActionBarDrawerEventArgs : EventArgs
+    {
+    }
+}

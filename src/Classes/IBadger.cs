@@ -1,0 +1,7 @@
+namespace Alridor.Classes
+{
+    public interface IBadger
+    {
+        void executeBadge(int count);
+    }
+}
