@@ -39,6 +39,8 @@ namespace Alridor.Activities
         View[] frames;
         string loginName;
         string strEncryptedPassExt;
+        readonly List<Fragment> entryFragments = new List<Fragment>();
+        List<Fragment> shownFragments = new List<Fragment>();
 
         /// <summary>
         /// Drawer item id of each Enums.MenuItem value, indexed by the value.
@@ -293,7 +295,8 @@ namespace Alridor.Activities
             switch ((Enums.MenuItem)menu)
             {
                 case Enums.MenuItem.home:
-                    ShowDashboard();
+                    // Posted, so a back stack pop that a section has just queued runs first.
+                    new Handler(Looper.MainLooper).Post(ShowDashboard);
                     break;
                 case Enums.MenuItem.purchaseService:
                     if (await SectionIsOpen(SectionName.PurchaseService))
@@ -383,6 +386,8 @@ namespace Alridor.Activities
 
         void ShowDashboard()
         {
+            if (IsFinishing)
+                return;
             new Utility().SaveToSharedPref("UserDashboardSelectedMenu", 0);
             var fm = SupportFragmentManager;
             fm.ExecutePendingTransactions();
@@ -402,23 +407,29 @@ namespace Alridor.Activities
             var fm = SupportFragmentManager;
             fm.ExecutePendingTransactions();
             fm.PopBackStackImmediate(FragmentTagName.UserDashboard, 0);
-            fm.BeginTransaction().Replace(Resource.Id.container, fragment, name).AddToBackStack(name).Commit();
+            fm.BeginTransaction().Replace(Resource.Id.content_frame, fragment, name).AddToBackStack(name).Commit();
             SetSelectedMenuItem(menu);
         }
 
         /// <summary>
-        /// Fragments go into three containers; only the one holding the newest fragment is shown.
+        /// Fragments go into three containers; only the one holding the fragment of the newest
+        /// back stack entry is shown. Each entry is matched with the fragment it added.
         /// </summary>
         void ShowTopContainer()
         {
-            int top = Resource.Id.content_frame;
-            foreach (Fragment f in SupportFragmentManager.Fragments)
-            {
-                if (f != null && f.IsAdded && frames.Any(v => v.Id == f.Id))
-                    top = f.Id;
-            }
+            var fm = SupportFragmentManager;
+            List<Fragment> added = fm.Fragments.Where(f => f != null && f.IsAdded && frames.Any(v => v.Id == f.Id)).ToList();
+            if (entryFragments.Count > fm.BackStackEntryCount)
+                entryFragments.RemoveRange(fm.BackStackEntryCount, entryFragments.Count - fm.BackStackEntryCount);
+            while (entryFragments.Count < fm.BackStackEntryCount)
+                entryFragments.Add(added.LastOrDefault(f => !shownFragments.Contains(f)));
+            shownFragments = added;
+
+            Fragment top = entryFragments.LastOrDefault(f => f != null && f.IsAdded);
+            int id = top == null ? Resource.Id.content_frame : top.Id;
             foreach (View frame in frames)
-                frame.Visibility = frame.Id == top ? ViewStates.Visible : ViewStates.Gone;
+                frame.Visibility = frame.Id == id ? ViewStates.Visible : ViewStates.Gone;
+            SetToolbarHomeIcon(top is UserDashboard);
         }
 
         /// <summary>
@@ -547,7 +558,7 @@ namespace Alridor.Activities
         {
             var fm = SupportFragmentManager;
             if (!fm.PopBackStackImmediate(FragmentTagName.QuotaWheelUsage, 0))
-                fm.BeginTransaction().Replace(Resource.Id.container, new QuotaWheelUsage(), FragmentTagName.QuotaWheelUsage).AddToBackStack(FragmentTagName.QuotaWheelUsage).Commit();
+                fm.BeginTransaction().Replace(Resource.Id.content_frame, new QuotaWheelUsage(), FragmentTagName.QuotaWheelUsage).AddToBackStack(FragmentTagName.QuotaWheelUsage).Commit();
         }
 
         /// <summary>

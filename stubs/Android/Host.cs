@@ -212,7 +212,7 @@ namespace StandIn
             return shown.FirstOrDefault(v => Inflater.NameOfId(v.Id) == id) ?? shown.FirstOrDefault(v => string.Equals(Inflater.NameOfId(v.Id), id, StringComparison.OrdinalIgnoreCase));
         }
         public static T Find<T>(string id) where T : View => (T)Find(id);
-        static View Need(string id) => Find(id) ?? throw new ArgumentException("No shown view with id '" + id + "' on " + Window().Title);
+        static View Need(string id) => Find(id) ?? throw new KeyNotFoundException("No shown view with id '" + id + "' on " + Window().Title);
 
         public static bool Tap(string id)
         {
@@ -265,7 +265,7 @@ namespace StandIn
                 return;
             }
             var opt = a.OptionsMenu?.AllItems().FirstOrDefault(i => string.Equals(Inflater.NameOfId(i.ItemId), id, StringComparison.OrdinalIgnoreCase))
-                ?? throw new ArgumentException("No menu item '" + id + "'");
+                ?? throw new KeyNotFoundException("No menu item '" + id + "'");
             MainLoop.Run(() => a.DispatchOptionsItem(opt));
         }
 

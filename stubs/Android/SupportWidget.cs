@@ -111,7 +111,8 @@ namespace Android.Support.V4.View
             adapter.FinishUpdate(this);
             if (current >= adapter.Count) current = Math.Max(0, adapter.Count - 1);
         }
-        internal override IEnumerable<Android.Views.View> ShownChildren => ChildList.Where(c => pageOf.TryGetValue(c, out var p) && p == current && c.Visibility == ViewStates.Visible);
+        internal override IEnumerable<Android.Views.View> ShownChildren => ChildList.Where(c => c.Visibility == ViewStates.Visible && (pageOf.TryGetValue(c, out var p)
+            ? p == current : pages.Any(x => x.Page == current && adapter.IsViewFromObject(c, x.Obj))));
         internal override string Describe() => adapter == null ? null : "page " + current + " of " + adapter.Count;
     }
 }

@@ -489,7 +489,7 @@ namespace Android.Widget
             {
                 if (selected == firedSelection || Current == null || selected < 0 || selected >= Current.Count) return;
                 firedSelection = selected;
-                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, RowViews.FirstOrDefault(), selected, Current.GetItemId(selected)));
+                ItemSelected?.Invoke(this, new ItemSelectedEventArgs(this, ChildList.FirstOrDefault(), selected, Current.GetItemId(selected)));
             });
         }
 
@@ -512,7 +512,8 @@ namespace Android.Widget
             if (this is AbsSpinner)
             {
                 if (selected >= Current.Count) selected = Current.Count - 1;
-                if (selected >= 0) { var v = Current.GetView(selected, null, this); AddView(v); RowViews.Add(v); }
+                if (selected >= 0) { var v = Current.GetView(selected, null, this); AddView(v); }
+                for (int i = 0; i < Current.Count; i++) RowViews.Add(Current is ISpinnerAdapter sa ? sa.GetDropDownView(i, null, this) : Current.GetView(i, null, this));
                 return;
             }
             for (int i = 0; i < Current.Count; i++) { var v = Current.GetView(i, null, this); AddView(v); RowViews.Add(v); }
@@ -531,13 +532,7 @@ namespace Android.Widget
         {
             get
             {
-                if (this is AbsSpinner)
-                {
-                    if (Current == null) return Enumerable.Empty<(string, View)>();
-                    var items = Enumerable.Range(0, Current.Count).Select(i => (i == selected ? "[" + i + "]*" : "[" + i + "]", (View)new TextView(Context) { Text = Current.GetItem(i)?.ToString() ?? "" }));
-                    return items.ToList();
-                }
-                return RowViews.Select((v, i) => ("[" + i + "]", v)).ToList();
+                return RowViews.Select((v, i) => (i == selected && this is AbsSpinner ? "[" + i + "]*" : "[" + i + "]", v)).ToList();
             }
         }
         internal override IEnumerable<View> ShownChildren => Enumerable.Empty<View>();

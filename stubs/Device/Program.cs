@@ -37,7 +37,7 @@ bool Execute(string line)
             default: Console.WriteLine(help); break;
         }
     }
-    catch (ArgumentException e) when (e.Message.StartsWith("No shown view")) { return false; }
+    catch (KeyNotFoundException) { return false; }
     catch (Exception e) { Console.WriteLine("error: " + e.Message); }
     return true;
 }
@@ -60,7 +60,7 @@ new Thread(() =>
             Thread.Sleep(200);
         }
         Thread.Sleep(100);
-        while (!quit && Environment.TickCount64 - Interlocked.Read(ref lastChange) < 800) Thread.Sleep(50);
+        while (!quit && Environment.TickCount64 - Interlocked.Read(ref lastChange) < 1500) Thread.Sleep(50);
     }
     eof = true;
 }) { IsBackground = true }.Start();
