@@ -332,7 +332,7 @@ namespace Android.Support.V4.App
                 }
                 if (f.State < 2 && target >= 2) { f.CreateView(container ?? ContainerFor(f.Id)); f.State = 2; }
                 if (f.State < 3 && target >= 3) { f.StartInternal(); f.State = 3; }
-                if (f.State < 4 && target >= 4) { f.OnResume(); f.State = 4; }
+                if (f.State < 4 && target >= 4) { f.State = 4; f.OnResume(); }
                 f.Children?.DispatchState();
             }
             else if (f.State > target)
