@@ -404,7 +404,7 @@ namespace Alridor.Activities
                             try
                             {
                                 ((Home)this.Activity).ShowProgressDialog("");
-                                json = await service.GetDirectLoginUrl(Resources.GetString(Resource.String.str_register_vod), loginName, strEncryptedPassExt);
+                                json = await service.GetDirectLoginUrl(Resources.GetString(Resource.String.str_register_vod), util.RetrieveFromSharedPrefString("loginName", string.Empty), util.RetrieveFromSharedPrefString("pass", string.Empty));
                             }
                             catch
                             {

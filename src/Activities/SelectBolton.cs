@@ -99,7 +99,7 @@ namespace Alridor.Activities
             }
             finally
             {
-                ((Home)Context).HideProgressDialog();
+                ((Home)Context)?.HideProgressDialog();
             }
             // The await can finish after the user has left; each check below stops work on a
             // detached or finishing fragment.

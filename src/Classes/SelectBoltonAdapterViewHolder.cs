@@ -6,8 +6,8 @@ using FFImageLoading.Views;
 namespace Alridor.Classes
 {
     /// <summary>
-    /// Holds the views of one bolt-on card. A tap on the card reports its position; a tap on
-    /// feature row N reports the position and N.
+    /// Holds the views of one bolt-on card, in the top-up card's layout (selectBoltonItem). A tap
+    /// on the card reports its position; a tap on feature row N reports the position and N.
     /// </summary>
     public class SelectBoltonAdapterViewHolder : Android.Support.V7.Widget.RecyclerView.ViewHolder
     {
@@ -32,13 +32,13 @@ namespace Alridor.Classes
         {
             itemView.Click += (sender, e) => click(AdapterPosition);
 
-            textPrice = itemView.FindViewById<TextView>(Resource.Id.textPrice);
-            textOldPrice = itemView.FindViewById<TextView>(Resource.Id.textOldPrice);
-            lblCaption = itemView.FindViewById<TextView>(Resource.Id.lblCaption);
-            btnSelectBolton = itemView.FindViewById<TextView>(Resource.Id.btnSelectBolton);
-            imageLogo = itemView.FindViewById<ImageViewAsync>(Resource.Id.imageLogo);
-            layoutCardView = itemView.FindViewById(Resource.Id.layoutCardView);
-            imagePromotion = itemView.FindViewById<ImageView>(Resource.Id.imagePromotion);
+            textPrice = itemView.FindViewById<TextView>(Resource.Id.textViewDiscountPrice);
+            textOldPrice = itemView.FindViewById<TextView>(Resource.Id.textViewPrice);
+            lblCaption = itemView.FindViewById<TextView>(Resource.Id.conTopUpDetailBox);
+            btnSelectBolton = itemView.FindViewById<TextView>(Resource.Id.btnSelectTopup);
+            imageLogo = itemView.FindViewById<ImageViewAsync>(Resource.Id.topupimageX);
+            layoutCardView = itemView.FindViewById(Resource.Id.CardView);
+            imagePromotion = itemView.FindViewById<ImageView>(Resource.Id.imageViewDiscount);
             layoutServiceFeature1 = itemView.FindViewById(Resource.Id.layoutServiceFeature1);
             layoutServiceFeature2 = itemView.FindViewById(Resource.Id.layoutServiceFeature2);
             layoutServiceFeature3 = itemView.FindViewById(Resource.Id.layoutServiceFeature3);

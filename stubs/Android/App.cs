@@ -597,7 +597,8 @@ namespace Android.App
                 {
                     var path = uri.LocalPath;
                     System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(path));
-                    System.IO.File.WriteAllBytes(path, Android.Graphics.Jpeg.Encode(640, 480));
+                    // A phone held upright: a 4000x3000 sensor image tagged "rotate 90".
+                    System.IO.File.WriteAllBytes(path, Android.Graphics.Jpeg.Encode(4000, 3000, 6));
                 }
                 result = Result.Ok;
             }

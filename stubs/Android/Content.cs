@@ -51,7 +51,7 @@ namespace Android.Content
         public virtual ISharedPreferences GetSharedPreferences(string name, FileCreationMode mode) => SharedPreferences.Open(name);
         public virtual void StartActivity(Intent intent) => ActivityManager.Start(intent, this as Activity, -1, null);
         public void StartActivity(Type type) => StartActivity(new Intent(this, type));
-        public virtual void SendBroadcast(Intent intent) { }
+        public virtual void SendBroadcast(Intent intent) { if (intent.Action == "android.intent.action.BADGE_COUNT_UPDATE") StandIn.Host.SetBadge(intent.GetIntExtra("badge_count", 0)); }
         public virtual void StartService(Intent intent) { }
         public virtual void GrantUriPermission(string toPackage, Android.Net.Uri uri, ActivityFlags modeFlags) { }
     }

@@ -16,6 +16,7 @@
 //   string Screen()  the top window as text; string Render()  Screen() plus toasts, notifications, intents and
 //        crashes since the last Render; bool HasNewEvents
 //   View Find(string id) / T Find<T>(string id)   first shown view of the top window with that id name (or null)
+//        ("id#N": the Nth shown one, from 0; a view with no id is found by its type name, e.g. "EditText")
 //   bool Tap(string id)  click (a CheckBox toggles, a SwipeRefreshLayout refreshes, a Toolbar's navigation click)
 //   void Type(string id, string text)   replaces the text of a TextView/EditText
 //   void Item(string id, int n)   row n of a ListView/GridView/RecyclerView (click), a Spinner (select),
@@ -23,10 +24,11 @@
 //   void Menu(string id)   a NavigationView item or an options menu item of the top activity; "home" = up/drawer button
 //   void Back()   dialog (if cancelable) or activity OnBackPressed, or return from another app
 //   Task Push(IDictionary<string,string> data)   hands a RemoteMessage to the app's FirebaseMessagingService (background thread)
-//   Task RefreshToken()   calls the app's FirebaseInstanceIdService.OnTokenRefresh (background thread)
+//   Task RefreshToken()   makes a new FirebaseToken and calls the app's FirebaseInstanceIdService.OnTokenRefresh (background thread)
 //   void TapNotification(int n); void OpenUrl(string url)   (an app link for the activities' intent filters)
 //   IReadOnlyList<string> Toasts; IReadOnlyList<Intent> ExternalIntents; IReadOnlyList<PostedNotification> Notifications;
 //   IReadOnlyList<Exception> Crashes (exceptions thrown out of app code on the main thread)
+//   int Badge (the launcher badge count last sent with the BADGE_COUNT_UPDATE broadcast)
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,7 +65,7 @@ namespace StandIn
         static readonly List<Intent> intents = new List<Intent>();
         static readonly List<PostedNotification> notifications = new List<PostedNotification>();
         static readonly List<Exception> crashes = new List<Exception>();
-        static int seenToasts, seenIntents, seenNotifications, seenCrashes;
+        static int seenToasts, seenIntents, seenNotifications, seenCrashes, badge, seenBadge;
         static readonly object gate = new object();
 
         public static string DataFolder
@@ -83,7 +85,8 @@ namespace StandIn
         public static IReadOnlyList<Intent> ExternalIntents { get { lock (gate) return intents.ToList(); } }
         public static IReadOnlyList<PostedNotification> Notifications { get { lock (gate) return notifications.ToList(); } }
         public static IReadOnlyList<Exception> Crashes { get { lock (gate) return crashes.ToList(); } }
-        public static bool HasNewEvents { get { lock (gate) return toasts.Count > seenToasts || intents.Count > seenIntents || notifications.Count > seenNotifications || crashes.Count > seenCrashes; } }
+        public static int Badge { get { lock (gate) return badge; } }
+        public static bool HasNewEvents { get { lock (gate) return toasts.Count > seenToasts || intents.Count > seenIntents || notifications.Count > seenNotifications || crashes.Count > seenCrashes || badge != seenBadge; } }
 
         static void SetDataFolder(string folder) { dataFolder = Path.GetFullPath(folder); Directory.CreateDirectory(dataFolder); }
 
@@ -105,7 +108,7 @@ namespace StandIn
             ActivityManager.Reset();
             SharedPreferences.Reset();
             ResTable.Reset();
-            lock (gate) { toasts.Clear(); intents.Clear(); notifications.Clear(); crashes.Clear(); seenToasts = seenIntents = seenNotifications = seenCrashes = 0; }
+            lock (gate) { toasts.Clear(); intents.Clear(); notifications.Clear(); crashes.Clear(); seenToasts = seenIntents = seenNotifications = seenCrashes = badge = seenBadge = 0; }
             SetDataFolder(dataFolder);
             MainLoop.MainThreadId = Thread.CurrentThread.ManagedThreadId;
             MainLoop.OnCrash = e => { lock (gate) crashes.Add(e); };
@@ -132,11 +135,13 @@ namespace StandIn
 
         internal static void AddToast(string text) { lock (gate) toasts.Add(text); }
         internal static void AddExternalIntent(Intent intent) { lock (gate) intents.Add(intent); }
+        internal static void SetBadge(int count) { lock (gate) badge = count; }
         internal static void AddNotification(int id, string title, string text, Intent intent, bool autoCancel)
         {
             lock (gate)
             {
-                notifications.RemoveAll(n => n.Id == id);
+                int old = notifications.FindIndex(n => n.Id == id);
+                if (old >= 0) { notifications.RemoveAt(old); if (old < seenNotifications) seenNotifications--; }
                 notifications.Add(new PostedNotification { Id = id, Title = title, Text = text, Intent = intent, AutoCancel = autoCancel });
             }
         }
@@ -169,8 +174,9 @@ namespace StandIn
                 foreach (var t in toasts.Skip(seenToasts)) sb.Append("toast: ").Append(t).Append('\n');
                 for (int i = seenNotifications; i < notifications.Count; i++) sb.Append("notification ").Append(i).Append(": ").Append(notifications[i]).Append('\n');
                 foreach (var t in intents.Skip(seenIntents)) sb.Append("intent: ").Append(t).Append('\n');
+                if (badge != seenBadge) sb.Append("badge: ").Append(badge).Append('\n');
                 foreach (var e in crashes.Skip(seenCrashes)) sb.Append("crash: ").Append(e.GetType().Name).Append(": ").Append(e.Message).Append(' ').Append(e.StackTrace?.Split('\n').FirstOrDefault()?.Trim()).Append('\n');
-                seenToasts = toasts.Count; seenIntents = intents.Count; seenNotifications = notifications.Count; seenCrashes = crashes.Count;
+                seenToasts = toasts.Count; seenIntents = intents.Count; seenNotifications = notifications.Count; seenCrashes = crashes.Count; seenBadge = badge;
             }
             return sb.ToString();
         }
@@ -200,7 +206,7 @@ namespace StandIn
             if (v.Visibility != ViewStates.Visible) yield break;
             yield return v;
             var rows = v.Rows;
-            if (rows != null) foreach (var (_, row) in rows) if (row.Parent == v) foreach (var x in Shown(row)) yield return x;
+            if (rows != null) foreach (var (_, row) in rows) if (row.Parent == v || v is AbsSpinner) foreach (var x in Shown(row)) yield return x;
             foreach (var c in v.ShownChildren.ToList()) foreach (var x in Shown(c)) yield return x;
         }
 
@@ -209,7 +215,11 @@ namespace StandIn
             var root = Window().Root;
             if (root == null) return null;
             var shown = Shown(root).ToList();
-            return shown.FirstOrDefault(v => Inflater.NameOfId(v.Id) == id) ?? shown.FirstOrDefault(v => string.Equals(Inflater.NameOfId(v.Id), id, StringComparison.OrdinalIgnoreCase));
+            int n = 0, at = id.LastIndexOf('#');
+            if (at > 0 && int.TryParse(id.Substring(at + 1), out n)) id = id.Substring(0, at);
+            var same = shown.Where(v => Inflater.NameOfId(v.Id) == id).ToList();
+            if (same.Count == 0) same = shown.Where(v => string.Equals(Inflater.NameOfId(v.Id), id, StringComparison.OrdinalIgnoreCase) || v.Id == 0 && v.GetType().Name == id).ToList();
+            return same.Skip(n).FirstOrDefault();
         }
         public static T Find<T>(string id) where T : View => (T)Find(id);
         static View Need(string id) => Find(id) ?? throw new KeyNotFoundException("No shown view with id '" + id + "' on " + Window().Title);
@@ -297,6 +307,7 @@ namespace StandIn
         public static Task RefreshToken()
         {
             var s = NewService<Firebase.Iid.FirebaseInstanceIdService>();
+            lock (gate) File.Delete(Path.Combine(DataFolder, "firebase_token"));
             return Task.Run(() => s.OnTokenRefresh());
         }
 

@@ -91,13 +91,18 @@ namespace Android.Media
         public virtual void Stop() { }
         public virtual void Release() { }
     }
-    // EXIF of the stand-in's JPEGs: none, so every read gives the default.
+    // EXIF of a JPEG: only the Orientation tag is read; any other tag gives the default.
     public class ExifInterface : Java.Lang.Object
     {
         public const string TagOrientation = "Orientation";
-        public ExifInterface(string filename) { if (!System.IO.File.Exists(filename)) throw new Java.IO.IOException(filename); }
-        public virtual int GetAttributeInt(string tag, int defaultValue) => defaultValue;
-        public virtual string GetAttribute(string tag) => null;
+        readonly int orientation;
+        public ExifInterface(string filename)
+        {
+            if (!System.IO.File.Exists(filename)) throw new Java.IO.IOException(filename);
+            try { orientation = Android.Graphics.Jpeg.Orientation(System.IO.File.ReadAllBytes(filename)); } catch (IndexOutOfRangeException) { }
+        }
+        public virtual int GetAttributeInt(string tag, int defaultValue) => tag == TagOrientation && orientation > 0 ? orientation : defaultValue;
+        public virtual string GetAttribute(string tag) => tag == TagOrientation && orientation > 0 ? orientation.ToString() : null;
     }
 }
 

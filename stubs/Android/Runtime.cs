@@ -10,6 +10,14 @@ namespace Android.Runtime
         IntPtr Handle { get; }
     }
 
+    // Wraps a managed object that an adapter hands out as a Java object (BaseAdapter<T>.GetItem).
+    public sealed class JavaObject : Java.Lang.Object
+    {
+        public JavaObject(object instance) { Instance = instance; }
+        public object Instance { get; }
+        public override string ToString() => Instance?.ToString();
+    }
+
     public static class ResourceIdManager
     {
         public static void UpdateIdValues() { }

@@ -99,6 +99,7 @@ namespace Android.Support.V4.App
         public const int StyleNormal = 0, StyleNoTitle = 1, StyleNoFrame = 2;
         internal bool ShowsDialogFlag = true;
         bool dismissing;
+        int backStackId = -1;
         public DialogFragment() { }
         public Android.App.Dialog Dialog { get; private set; }
         public virtual bool Cancelable { get; set; } = true;
@@ -106,7 +107,7 @@ namespace Android.Support.V4.App
         public virtual void SetStyle(int style, int theme) { }
         public virtual Android.App.Dialog OnCreateDialog(Bundle savedInstanceState) => new Android.App.Dialog(Activity);
         public virtual void Show(FragmentManager manager, string tag) => manager.BeginTransaction().Add(this, tag).Commit();
-        public virtual int Show(FragmentTransaction transaction, string tag) => transaction.Add(this, tag).Commit();
+        public virtual int Show(FragmentTransaction transaction, string tag) => backStackId = transaction.Add(this, tag).Commit();
         public virtual void Dismiss() => DismissInternal();
         public virtual void DismissAllowingStateLoss() => DismissInternal();
         void DismissInternal()
@@ -114,7 +115,9 @@ namespace Android.Support.V4.App
             if (dismissing) return;
             dismissing = true;
             Dialog?.Dismiss();
-            if (Manager != null && Manager.Added.Contains(this)) Manager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
+            // As on Android, a dialog shown through a back-stack transaction pops that entry.
+            if (backStackId >= 0) { Manager?.PopBackStack(backStackId, PopBackStackFlags.Inclusive); backStackId = -1; }
+            else if (Manager != null && Manager.Added.Contains(this)) Manager.BeginTransaction().Remove(this).CommitAllowingStateLoss();
         }
         public virtual void OnDismiss(IDialogInterface dialog) { if (!dismissing) DismissInternal(); }
         public virtual void OnCancel(IDialogInterface dialog) { }
@@ -150,7 +153,7 @@ namespace Android.Support.V4.App
         internal sealed class Op { public Kind Kind; public int Container; public Fragment Fragment; public string Tag; public List<Fragment> Removed = new List<Fragment>(); }
         internal readonly List<Op> Ops = new List<Op>();
         internal readonly FragmentManager Manager;
-        internal string BackStackName; internal bool ToBackStack; bool committed;
+        internal string BackStackName; internal bool ToBackStack; internal int Id = -1; bool committed;
         internal FragmentTransaction(FragmentManager manager) { Manager = manager; }
 
         FragmentTransaction Do(Kind kind, int container, Fragment f, string tag) { Ops.Add(new Op { Kind = kind, Container = container, Fragment = f, Tag = tag }); return this; }
@@ -213,6 +216,12 @@ namespace Android.Support.V4.App
         public virtual void PopBackStack() => MainLoop.Post(() => PopBackStackImmediate());
         public virtual void PopBackStack(string name, int flags) => MainLoop.Post(() => PopBackStackImmediate(name, flags));
         public virtual void PopBackStack(string name, PopBackStackFlags flags) => PopBackStack(name, (int)flags);
+        public virtual void PopBackStack(int id, PopBackStackFlags flags) => MainLoop.Post(() =>
+        {
+            ExecutePendingTransactions();
+            int i = backStack.FindIndex(r => r.Id == id);
+            if (i >= 0) Pop(((int)flags & 1) != 0 ? i : i + 1);
+        });
         public virtual bool PopBackStackImmediate() { ExecutePendingTransactions(); return Pop(backStack.Count - 1); }
         public virtual bool PopBackStackImmediate(string name, int flags)
         {
@@ -227,7 +236,8 @@ namespace Android.Support.V4.App
         {
             pending.Add(t);
             MainLoop.Post(() => ExecutePendingTransactions());
-            return t.ToBackStack ? nextId : -1;
+            if (t.ToBackStack) t.Id = nextId++;
+            return t.Id;
         }
 
         internal int TargetState => ParentFragment != null ? Math.Min(ParentFragment.State, 4) : Host == null || Host.IsDestroyed ? 0 : Host.Resumed ? 4 : Host.Started ? 3 : 1;
@@ -258,7 +268,7 @@ namespace Android.Support.V4.App
                     case FragmentTransaction.Kind.Hide: SetHidden(op.Fragment, true); break;
                     case FragmentTransaction.Kind.Show: SetHidden(op.Fragment, false); break;
                 }
-            if (t.ToBackStack) { backStack.Add(new Record { Tx = t, Id = nextId++ }); BackStackChanged?.Invoke(this, EventArgs.Empty); }
+            if (t.ToBackStack) { backStack.Add(new Record { Tx = t, Id = t.Id >= 0 ? t.Id : nextId++ }); BackStackChanged?.Invoke(this, EventArgs.Empty); }
         }
 
         bool Pop(int downTo)

@@ -397,7 +397,7 @@ namespace Android.Widget
     {
         protected BaseAdapter() { }
         public abstract T this[int position] { get; }
-        public override Java.Lang.Object GetItem(int position) => this[position] as Java.Lang.Object ?? (this[position] is string s ? new Java.Lang.String(s) : null);
+        public override Java.Lang.Object GetItem(int position) => this[position] is object v ? v as Java.Lang.Object ?? (v is string s ? new Java.Lang.String(s) : new Android.Runtime.JavaObject(v)) : null;
     }
 
     public class ArrayAdapter : BaseAdapter
@@ -572,5 +572,6 @@ namespace Android.Widget
         public Spinner(Context context, IAttributeSet attrs) : base(context, attrs) { }
         public virtual string Prompt { get; set; }
         public override bool PerformClick() { base.PerformClick(); return true; }
+        void onDetachedFromWindow() { } // Java's closes the drop-down; the app calls it by reflection
     }
 }

@@ -4,7 +4,7 @@ using StandIn;
 var data = ".device";
 for (int i = 0; i < args.Length - 1; i++) if (args[i] == "--data") data = args[i + 1];
 
-const string help = "commands: tap ID | type ID TEXT | item ID N | menu ID | back | push KEY=VALUE... | notification N | open URL | quit";
+const string help = "commands: tap ID | type ID TEXT | item ID N | menu ID | back | push KEY=VALUE... | token | notification N | open URL | quit";
 Console.OutputEncoding = System.Text.Encoding.UTF8;
 Console.WriteLine(help);
 Host.Start(data);
@@ -31,6 +31,7 @@ bool Execute(string line)
             case "push":
                 Host.Push(line.Trim().Split(' ').Skip(1).Select(kv => kv.Split('=', 2)).ToDictionary(kv => kv[0], kv => kv.Length > 1 ? kv[1] : ""));
                 break;
+            case "token": Host.RefreshToken(); break;
             case "notification": Host.TapNotification(int.Parse(Arg(1))); break;
             case "open": Host.OpenUrl(Arg(1)); break;
             case "quit": quit = true; break;
