@@ -271,9 +271,13 @@ namespace Android.Support.V4.App
             if (t.ToBackStack) { backStack.Add(new Record { Tx = t, Id = t.Id >= 0 ? t.Id : nextId++ }); BackStackChanged?.Invoke(this, EventArgs.Empty); }
         }
 
+        // Fragments re-added while several entries pop move up only at the end, as on Android: one popped on the way is never resumed.
+        List<Fragment> readded;
+
         bool Pop(int downTo)
         {
             if (downTo < 0 || downTo >= backStack.Count) return false;
+            readded = new List<Fragment>();
             while (backStack.Count > downTo)
             {
                 var r = backStack[backStack.Count - 1];
@@ -291,6 +295,9 @@ namespace Android.Support.V4.App
                         case FragmentTransaction.Kind.Show: SetHidden(op.Fragment, true); break;
                     }
             }
+            var moved = readded;
+            readded = null;
+            foreach (var f in moved.Where(Added.Contains)) MoveTo(f, TargetState, null);
             BackStackChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
@@ -310,7 +317,8 @@ namespace Android.Support.V4.App
             if (f is DialogFragment d && f.State == 0) d.ShowsDialogFlag = container == 0;
             f.Manager = this; f.IsRemoving = false;
             Added.Add(f);
-            MoveTo(f, TargetState, null);
+            if (readded != null) readded.Add(f);
+            else MoveTo(f, TargetState, null);
         }
 
         // Used by the pager adapters: the page's view goes straight into the pager.

@@ -532,6 +532,9 @@ namespace Android.Widget
         {
             get
             {
+                // A spinner's drop-down asks the adapter for its rows each time it opens.
+                if (this is AbsSpinner && Current != null)
+                    RowViews = Enumerable.Range(0, Current.Count).Select(i => Current is ISpinnerAdapter sa ? sa.GetDropDownView(i, null, this) : Current.GetView(i, null, this)).ToList();
                 return RowViews.Select((v, i) => (i == selected && this is AbsSpinner ? "[" + i + "]*" : "[" + i + "]", v)).ToList();
             }
         }

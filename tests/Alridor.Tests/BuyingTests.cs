@@ -1,0 +1,463 @@
+using System.Reflection;
+using Alridor.Activities;
+using Alridor.Classes;
+using StandIn;
+using Xunit;
+
+namespace Alridor.Tests
+{
+    // Issue 4: service extension, select service/bolt-on/top-up, festival, review, payment and the basket in Home.
+    public class BuyingTests : AppTest
+    {
+        public BuyingTests()
+        {
+            ServiceList.ResetServiceList();
+            ShoppingCartData.ResetShoppingCart();
+        }
+
+        static string S(int id) => Host.Application.Resources.GetString(id);
+
+        static Home Home => (Home)Host.TopActivity;
+
+        // The list rows that the screen prints under the view with that id.
+        static string[] Rows(string id)
+        {
+            var lines = Host.Screen().Split('\n');
+            int i = Array.FindIndex(lines, l => l.TrimStart().StartsWith(id + " "));
+            return i < 0 ? new string[0] : lines.Skip(i + 1).TakeWhile(l => l.TrimStart().StartsWith("[")).ToArray();
+        }
+
+        static void UntilRows(string id, int count) => Until(() => Rows(id).Length == count, count + " rows in " + id);
+
+        static void Open(Enums.MenuItem menu, string shown)
+        {
+            Home.SelectItem((int)menu);
+            UntilShown(shown);
+        }
+
+        static void UntilBadge(int count) => Until(() => count == 0 ? Host.Find("lblToolbarBasket") == null : Host.Find("lblToolbarBasket") != null && Text("lblToolbarBasket") == count.ToString(), "badge " + count);
+
+        // Logs in, picks the service in row `row` of SelectService and goes on with "next".
+        void ChooseService(string user, int row, bool upgrade = false)
+        {
+            LoginAs(user, "pass" + user);
+            Open(upgrade ? Enums.MenuItem.serviceUpgrade : Enums.MenuItem.BuildYourself, "rvSelectService");
+            UntilRows("rvSelectService", upgrade ? 2 : 5);
+            Host.Item("rvSelectService", row);
+            UntilBadge(1);
+            Host.Tap("textView1");
+        }
+
+        void Review(string basketTotal)
+        {
+            Until(() => Host.Find("dialog_frame") == null && Host.Screen().Contains(basketTotal), basketTotal);
+            Assert.Empty(Host.Crashes);
+        }
+
+        [Fact]
+        public void ServiceExtension_CloseAccount_PutsTheCurrentServiceInTheBasket()
+        {
+            LoginAs();
+            Host.Tap("btnServiceExtendMenu");
+            UntilScreen("2,500,000 ریال");
+            Assert.Null(Host.Find("textReserveContract"));
+            Host.Tap("textCloseAccount");
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Assert.Equal(11, ShoppingCartData.getSelectedService().Id);
+            UntilBadge(1);
+        }
+
+        [Fact]
+        public void ServiceExtension_ReservedContract_IsActivatedAfterTwoConfirmations()
+        {
+            LoginAs("1002", "pass1002");
+            Host.Tap("btnServiceExtendMenu");
+            UntilShown("textReserveContract");
+            Host.Tap("textReserveContract");
+            UntilScreen(S(Resource.String.activeReserveContractMessage));
+            Host.Tap("button1");
+            UntilScreen(S(Resource.String.reallyActiveReserveContractMessage));
+            Host.Tap("button1");
+            UntilScreen(S(Resource.String.successfulCancelCurrentActiveContract));
+            Assert.Null(State.FindUser("1002").Reserved);
+            Host.Tap("button1");
+            Until(() => Host.Find("textReserveContract") == null && Host.Find("textExtendAccount") != null, "reserve button hidden");
+        }
+
+        [Theory]
+        [InlineData("1003", null)]
+        [InlineData("1001", 2)]
+        public void ServiceExtension_Upgrade_OpensTheUpgradeListOrSaysHighest(string user, int? rows)
+        {
+            LoginAs(user, "pass" + user);
+            Host.Tap("btnServiceExtendMenu");
+            UntilShown("textUpgradeService");
+            Host.Tap("textUpgradeService");
+            if (rows == null)
+                UntilScreen(S(Resource.String.YouAreInHignestServiceStateInThisService));
+            else
+                UntilRows("rvSelectService", rows.Value);
+            Assert.Equal(rows != null, ServiceList.isUpgradeService);
+        }
+
+        [Fact]
+        public void SelectService_KeepsOneServiceAndGoesOnToBoltons()
+        {
+            LoginAs();
+            Open(Enums.MenuItem.BuildYourself, "rvSelectService");
+            UntilRows("rvSelectService", 5);
+            // Priority first (higher first), then SortOrder, then speed.
+            Assert.Equal(new[] { "۲ مگابیت", "۴ مگابیت", "۸ مگابیت", "۱۶ مگابیت", "۳۲ مگابیت" }, Rows("rvSelectService").Select(r => r.Split(" | ")[1].Trim('"')));
+            Host.Item("rvSelectService", 1);
+            Host.Item("rvSelectService", 3);
+            UntilBadge(1);
+            Assert.Equal(13, ShoppingCartData.getSelectedService().Id);
+            Assert.Single(Rows("rvSelectService"), r => r.Contains(S(Resource.String.TopupSelectedCancell)));
+            Host.Tap("textView1");
+            UntilRows("rvSelectBoltonForBuy", 3);
+        }
+
+        [Theory]
+        [InlineData(1, 0, "", "", "", "", "۱۶ مگابیت")]
+        [InlineData(2, 0, "", "", "", "", "۸ مگابیت")]
+        [InlineData(0, 4, "", "", "", "", "۲ مگابیت")]
+        [InlineData(0, 1, "3000000", "5000000", "", "", "۱۶ مگابیت")]
+        [InlineData(0, 0, "", "", "120", "200", "۸ مگابیت|۳۲ مگابیت")]
+        public void SelectService_FilterDialog_NarrowsTheList(int speed, int month, string priceFrom, string priceTo, string trafficFrom, string trafficTo, string speeds)
+        {
+            LoginAs();
+            Open(Enums.MenuItem.BuildYourself, "rvSelectService");
+            UntilRows("rvSelectService", 5);
+            Host.Item("rvSelectService", 0);
+            Host.Tap("btnFilterService");
+            UntilShown("btnApply");
+            Host.Item("spinnerSpeed", speed);
+            Host.Item("spinnerMonth", month);
+            Host.Type("textPriceFrom", priceFrom);
+            Host.Type("textPriceTo", priceTo);
+            Host.Type("textTrafficFrom", trafficFrom);
+            Host.Type("textTrafficTo", trafficTo);
+            Host.Tap("btnApply");
+            var expected = speeds.Split('|');
+            UntilRows("rvSelectService", expected.Length);
+            Assert.Equal(expected.OrderBy(x => x), Rows("rvSelectService").Select(r => r.Split(" | ")[1].Trim('"')).OrderBy(x => x));
+            Assert.False(ShoppingCartData.HasService());
+            UntilBadge(0);
+        }
+
+        [Fact]
+        public void SelectService_EmptyList_ShowsItsDialog()
+        {
+            State.Services.Clear();
+            LoginAs();
+            Open(Enums.MenuItem.BuildYourself, "content_frame");
+            UntilScreen(S(Resource.String.errGetList));
+        }
+
+        [Fact]
+        public void SelectBolton_TogglesMarksDeniedAndOpensLinksAndPopups()
+        {
+            ChooseService("1001", 1);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Item("rvSelectBoltonForBuy", 0);
+            Until(() => Rows("rvSelectBoltonForBuy")[1].Contains(S(Resource.String.BoltonSelectedIsDenied)), "denied row");
+            Host.Item("rvSelectBoltonForBuy", 1);
+            Host.RunFor(300);
+            Assert.Equal(new[] { 21 }, ShoppingCartData.getListSelectedBolton().Select(b => b.Id));
+            UntilBadge(2);
+            Host.Tap("layoutServiceFeature2#1");
+            Until(() => Host.Outside != null, "the link");
+            Assert.EndsWith("/pages/agreement", Host.Outside.Data.ToString());
+            Host.Back();
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Tap("layoutServiceFeature2#2");
+            UntilScreen("دسترسی نامحدود به فیلم و سریال");
+            Host.Tap("button1");
+            Host.Item("rvSelectBoltonForBuy", 0);
+            Until(() => !Rows("rvSelectBoltonForBuy")[1].Contains(S(Resource.String.BoltonSelectedIsDenied)), "denial lifted");
+            UntilBadge(1);
+            Host.Tap("textView1");
+            Review("2,725,000 ریال");
+        }
+
+        [Fact]
+        public void SelectTopUp_KeepsAtMostOneTopUp()
+        {
+            LoginAs();
+            Home.SelectItem((int)Enums.MenuItem.purchaseTraffic);
+            UntilRows("recyclerViewSelectTopUp", 3);
+            Host.Item("recyclerViewSelectTopUp", 0);
+            Host.Item("recyclerViewSelectTopUp", 1);
+            UntilBadge(1);
+            Assert.Equal(32, ShoppingCartData.getSelectedTopUp().Id);
+            Assert.Single(Rows("recyclerViewSelectTopUp"), r => r.Contains(S(Resource.String.button_buypackage_select_bolton)));
+            // The bolt-on card's feature rows stay hidden in the shared layout.
+            Assert.Null(Host.Find("layoutServiceFeature1"));
+            Host.Tap("textSelectTopUpClick");
+            Review("1,853,000 ریال");
+            Assert.Contains("ترافیک اضافه ۵۰ گیگابایت", Rows("gridviewSelectedBoltons").Single());
+        }
+
+        [Theory]
+        [InlineData("1001", null)]
+        [InlineData("1003", "emptyEnergyListMessage")]
+        public void Festival_TabsAddToTheBasketOrSayEmpty(string user, string empty)
+        {
+            LoginAs(user, "pass" + user);
+            Open(Enums.MenuItem.festival, "buttonEnergy");
+            if (empty != null)
+            {
+                UntilScreen(S(Resource.String.emptyEnergyListMessage));
+                return;
+            }
+            UntilRows("lstBoltOn", 1);
+            Host.Item("lstBoltOn", 0);
+            Host.Tap("buttonTraffic");
+            UntilRows("lstTraffic", 1);
+            Host.Item("lstTraffic", 0);
+            Host.Tap("buttonService");
+            UntilRows("lstService", 1);
+            Host.Item("lstService", 0);
+            UntilBadge(3);
+            Host.Item("lstService", 0);
+            UntilBadge(2);
+            Assert.Equal(22, ShoppingCartData.getListSelectedBolton().Single().Id);
+            Assert.Equal(32, ShoppingCartData.getSelectedTopUp().Id);
+        }
+
+        [Fact]
+        public void Review_ShowsTheServerSumsAndRemovesItems()
+        {
+            ChooseService("1001", 3);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Item("rvSelectBoltonForBuy", 1);
+            Host.Tap("textView1");
+            Review("4,905,000 ریال");
+            Assert.Equal("5,400,000 ریال", Text("txtPriceData"));
+            Assert.Equal("900,000 ریال", Text("txtDiscountData"));
+            Assert.Equal("4,500,000 ریال", Text("txtTotalPriceData"));
+            Assert.Equal("405,000 ریال", Text("txtVatInfoData"));
+            Assert.Equal("-", Text("txtDebit"));
+            Assert.Equal("-", Text("txtUpgradeCredit"));
+            Assert.NotNull(Host.Find("chkboxHighSpeedAgreement"));
+            Host.Tap("imageDeleteBolton");
+            UntilShown("button1");
+            Host.Tap("button1");
+            Review("4,360,000 ریال");
+            Host.Tap("layoutSelectedService");
+            UntilShown("button1");
+            Host.Tap("button1");
+            UntilShown("txtNoReviewPurchaseMsg");
+            UntilBadge(0);
+        }
+
+        [Fact]
+        public void Review_UpgradeBasket_DropsBoltonsAndShowsTheCredit()
+        {
+            LoginAs();
+            Open(Enums.MenuItem.purchaseTraffic, "recyclerViewSelectTopUp");
+            UntilRows("recyclerViewSelectTopUp", 3);
+            Host.Item("recyclerViewSelectTopUp", 0);
+            UntilBadge(1);
+            Open(Enums.MenuItem.serviceUpgrade, "rvSelectService");
+            UntilRows("rvSelectService", 2);
+            Host.Item("rvSelectService", 1);
+            Host.Tap("textView1");
+            Review("6,508,334 ریال");
+            Assert.Contains(S(Resource.String.msg107), Host.Toasts);
+            Assert.Equal("1,666,666 ریال", Text("txtUpgradeCredit"));
+            Assert.Equal("طلب قبلی: ", Text("txtDebitCaption"));
+            Assert.Equal("675,000 ریال", Text("txtVatInfoData"));
+            Assert.False(ShoppingCartData.HasTopUp());
+        }
+
+        [Fact]
+        public void Review_UpgradeOfferExpires()
+        {
+            ChooseService("1001", 1, upgrade: true);
+            Review("6,508,334 ریال");
+            ServiceList.listUpgradeServiceUpdateTime = DateTime.Now.AddMinutes(-ServiceList.cacheTimeMinuteUpgradeService - 1);
+            Home.SelectItem((int)Enums.MenuItem.reviewPurchase);
+            UntilShown("txtNoReviewPurchaseMsg");
+            Assert.Contains(S(Resource.String.msg106), Host.Toasts);
+            Assert.False(ShoppingCartData.HasService());
+        }
+
+        [Fact]
+        public void Review_EmailAndAgreementsAreCheckedBeforePayment()
+        {
+            ChooseService("1001", 3);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Tap("textView1");
+            Review("4,360,000 ریال");
+            Host.Tap("txtEmail");
+            UntilShown("EditText");
+            Host.Type("EditText", "not-an-address");
+            Host.Tap("button1");
+            Host.Tap("btnEditEmail");
+            UntilScreen(S(Resource.String.msg83));
+            Host.Tap("button1");
+            Host.Tap("txtEmail");
+            UntilShown("EditText");
+            Host.Type("EditText", "me@example.test");
+            Host.Tap("button1");
+            Host.Tap("btnEditEmail");
+            UntilScreen(S(Resource.String.strErrorNotAcceptedRule));
+            Host.Tap("button1");
+            Host.Tap("chkboxAgreement");
+            Host.Tap("btnEditEmail");
+            UntilScreen(S(Resource.String.strErrorNotAcceptedHighSpeedRule));
+            Host.Tap("button1");
+            Host.Tap("btnAccetpHighSpeedRules");
+            Until(() => Host.Outside != null, "the rules page");
+            Assert.EndsWith("/pages/highspeedrules", Host.Outside.Data.ToString());
+            Host.Back();
+            Review("4,360,000 ریال");
+            Host.Tap("chkboxAgreement");
+            Host.Tap("chkboxHighSpeedAgreement");
+            Host.Tap("btnEditEmail");
+            UntilRows("bankProviderGrid", 3);
+            Assert.Equal("me@example.test", new Utility().RetrieveFromSharedPrefString("CustomerEmail", ""));
+        }
+
+        [Fact]
+        public void Review_VideoBolton_SignsUpForTheVideoService()
+        {
+            LoginAs();
+            Home.PurchaseEnergy().Wait(0);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Item("rvSelectBoltonForBuy", 2);
+            Host.Tap("textView1");
+            UntilScreen(S(Resource.String.strMessageLoginVodTest));
+            Host.Tap("button1");
+            Until(() => Host.Outside != null, "the sign-up page");
+            string page = Host.Outside.Data.ToString();
+            Assert.Contains("/vod/register?t=", page);
+            using (var http = new HttpClient())
+                Assert.Contains("vod1001", http.GetStringAsync(page).Result);
+            Host.Back();
+            Review("1,635,000 ریال");
+            Assert.Equal("vod1001", new Utility().RetrieveFromSharedPrefString("VodUserName", ""));
+        }
+
+        // Up to the bank grid with the 4 Mbps service in the basket.
+        void ToPayment(int banks = 3)
+        {
+            ChooseService("1001", 1);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Tap("textView1");
+            Review("2,725,000 ریال");
+            Host.Tap("chkboxAgreement");
+            Host.Tap("btnEditEmail");
+            if (banks > 0)
+                UntilRows("bankProviderGrid", banks);
+        }
+
+        [Fact]
+        public void Payment_ChecksOutOpensTheGatewayAndReturnsToTheDashboard()
+        {
+            ToPayment();
+            Assert.Contains("bankmelat_logo", Rows("bankProviderGrid")[0]);
+            Host.Item("bankProviderGrid", 0);
+            Until(() => Host.Outside != null, "the gateway");
+            var pay = State.Payments.Single();
+            Assert.EndsWith("/pay/" + pay.Token, Host.Outside.Data.ToString());
+            Assert.Equal((2725000L, "Pending", 110), (pay.Amount, pay.Status, pay.Provider.Id));
+            Assert.Equal(0, ShoppingCartData.GetItemsCount());
+            Assert.True(State.MarkPaid(pay.Token));
+            Host.Back();
+            UntilShown("btnServiceExtendMenu");
+            UntilBadge(0);
+            Assert.Equal("Paid", State.Baskets.Single(b => b.Id == pay.BasketId).Status);
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void Payment_Errors_ShowTheirDialogs(bool noProviders)
+        {
+            if (noProviders)
+                State.PaymentProviders.Clear();
+            ToPayment(noProviders ? 0 : 3);
+            if (noProviders)
+            {
+                UntilScreen(S(Resource.String.servicesReasonNoInternet));
+                return;
+            }
+            State.PaymentProviders.RemoveAt(0);
+            Host.Item("bankProviderGrid", 0);
+            UntilScreen(S(Resource.String.errorOnPaymentServiceResult) + " : درگاه پرداخت انتخاب شده فعال نیست.");
+            Assert.Empty(State.Payments);
+            Assert.Equal(1, ShoppingCartData.GetItemsCount());
+        }
+
+        [Theory]
+        [InlineData(Enums.MenuItem.purchaseService, "ServiceExtension")]
+        [InlineData(Enums.MenuItem.purchaseTraffic, "SelectTopUp")]
+        [InlineData(Enums.MenuItem.BuildYourself, "SelectService")]
+        [InlineData(Enums.MenuItem.purchaseEnergy, "SelectBolton")]
+        [InlineData(Enums.MenuItem.festival, "FestivalFragment")]
+        [InlineData(Enums.MenuItem.serviceUpgrade, "SelectService")]
+        [InlineData(Enums.MenuItem.reviewPurchase, "ReviewPurchase")]
+        public void Home_SelectItem_OpensTheBuyingSections(Enums.MenuItem menu, string fragment)
+        {
+            LoginAs();
+            Home.SelectItem((int)menu);
+            Until(() => Home.SupportFragmentManager.Fragments.Any(f => f.IsResumed && f.GetType().Name == fragment), fragment);
+            Assert.Equal(menu == Enums.MenuItem.serviceUpgrade, ServiceList.isUpgradeService);
+            Host.RunFor(500);
+            Assert.Empty(Host.Crashes);
+        }
+
+        [Fact]
+        public void ShoppingCart_TimesOutAndKeepsOneServiceAndOneTopUp()
+        {
+            var service = new ServiceViewModel { Id = 11 };
+            ShoppingCartData.setSelectedService(service);
+            ShoppingCartData.setSelectedService(new ServiceViewModel { Id = 12 });
+            ShoppingCartData.setSelectedTopUp(new TopUpViewModel { Id = 31 });
+            ShoppingCartData.setSelectedTopUp(new TopUpViewModel { Id = 32 });
+            ShoppingCartData.AddBolton(new BoltOnViewModel { Id = 21 });
+            ShoppingCartData.AddBolton(new BoltOnViewModel { Id = 21 });
+            Assert.Equal(3, ShoppingCartData.GetItemsCount());
+            Assert.True(ShoppingCartData.IsServiceSelected(12) && ShoppingCartData.IsTopUpSelected(32));
+            Assert.False(ShoppingCartData.CheckTimeOut());
+            typeof(ShoppingCartData).GetField("timeFirstItemAdd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.Now.AddHours(-2).AddMinutes(-1));
+            Assert.True(ShoppingCartData.CheckTimeOut());
+            Assert.Equal(0, ShoppingCartData.GetItemsCount());
+            Assert.False(ShoppingCartData.HasService() || ShoppingCartData.HasTopUp() || ShoppingCartData.HasBolton());
+        }
+
+        [Fact]
+        public void ShoppingCart_TimedOutBasket_IsEmptiedWhenASectionOpens()
+        {
+            LoginAs();
+            Open(Enums.MenuItem.purchaseTraffic, "recyclerViewSelectTopUp");
+            UntilRows("recyclerViewSelectTopUp", 3);
+            Host.Item("recyclerViewSelectTopUp", 0);
+            UntilBadge(1);
+            typeof(ShoppingCartData).GetField("timeFirstItemAdd", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, DateTime.Now.AddHours(-3));
+            Open(Enums.MenuItem.BuildYourself, "rvSelectService");
+            Until(() => Host.Toasts.Contains(S(Resource.String.ErrorTimeOut)), "the time-out toast");
+            UntilBadge(0);
+            Assert.False(ShoppingCartData.HasTopUp());
+        }
+
+        [Fact]
+        public void DeniedBoltons_StayMarkedWhenTheListReturnsAndTheServerRefusesThem()
+        {
+            LoginAs();
+            Home.PurchaseEnergy().Wait(0);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Item("rvSelectBoltonForBuy", 0);
+            Host.Tap("textView1");
+            Review("981,000 ریال");
+            Host.Back();
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Until(() => Rows("rvSelectBoltonForBuy")[1].Contains(S(Resource.String.BoltonSelectedIsDenied)), "denied row");
+            var items = new[] { 21, 22 }.Select(id => new Alridor.Server.BasketItem { Kind = "BoltOn", Product = State.Find(State.BoltOns, id) }).ToList();
+            Assert.NotNull(State.CreateBasket(State.FindUser("1001"), items, false, out var basket));
+            Assert.Null(basket);
+        }
+    }
+}
