@@ -89,32 +89,6 @@ namespace Alridor.Server
 
         public Product Find(List<Product> list, int id) => list.FirstOrDefault(p => p.Id == id);
 
-        /// <summary>Test-only: the bank confirms a pending gateway payment (token or its /pay/ link).</summary>
-        public bool MarkPaid(string tokenOrLink)
-        {
-            lock (this)
-            {
-                string token = tokenOrLink?.TrimEnd('/').Split('/').Last();
-                var pay = Payments.FirstOrDefault(p => p.Token == token && p.Status == "Pending");
-                var basket = pay == null ? null : Baskets.FirstOrDefault(b => b.Id == pay.BasketId);
-                if (basket == null || basket.Status == "Paid")
-                    return false;
-                pay.Status = basket.Status = "Paid";
-                var u = FindUser(pay.LoginName);
-                foreach (var item in basket.Items)
-                {
-                    Apply(u, item.Product, item.Kind);
-                    u.Receipts.Add(new Receipt
-                    {
-                        Date = Now, InvoiceId = basket.Id, DigitalRecipt = "RRN-" + token[..10].ToUpperInvariant(),
-                        ProductName = item.Product.Title, ProviderName = pay.Provider.Title, Qty = 1, UnitPrice = item.Product.Price.TotalPriceAfterVat
-                    });
-                }
-                Refresh(u);
-                return true;
-            }
-        }
-
         public static int Months(Product p)
         {
             string v = (p.SpecValue(2) ?? "1M").ToUpperInvariant();

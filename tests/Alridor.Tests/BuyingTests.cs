@@ -353,6 +353,23 @@ namespace Alridor.Tests
                 UntilRows("bankProviderGrid", banks);
         }
 
+        // The bank confirms the payment: only test code may mark a gateway payment paid.
+        static void MarkPaid(Alridor.Server.Payment pay)
+        {
+            lock (State)
+            {
+                var basket = State.Baskets.Single(b => b.Id == pay.BasketId);
+                pay.Status = basket.Status = "Paid";
+                var u = State.FindUser(pay.LoginName);
+                foreach (var item in basket.Items)
+                {
+                    State.Apply(u, item.Product, item.Kind);
+                    u.Receipts.Add(new Alridor.Server.Receipt { Date = Alridor.Server.State.Now, InvoiceId = basket.Id, DigitalRecipt = "RRN-" + pay.Token[..10].ToUpperInvariant(), ProductName = item.Product.Title, ProviderName = pay.Provider.Title, Qty = 1, UnitPrice = item.Product.Price.TotalPriceAfterVat });
+                }
+                State.Refresh(u);
+            }
+        }
+
         [Fact]
         public void Payment_ChecksOutOpensTheGatewayAndReturnsToTheDashboard()
         {
@@ -364,7 +381,7 @@ namespace Alridor.Tests
             Assert.EndsWith("/pay/" + pay.Token, Host.Outside.Data.ToString());
             Assert.Equal((2725000L, "Pending", 110), (pay.Amount, pay.Status, pay.Provider.Id));
             Assert.Equal(0, ShoppingCartData.GetItemsCount());
-            Assert.True(State.MarkPaid(pay.Token));
+            MarkPaid(pay);
             Host.Back();
             UntilShown("btnServiceExtendMenu");
             UntilBadge(0);
