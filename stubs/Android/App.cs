@@ -297,35 +297,44 @@ namespace Android.App
         }
     }
 
+    // The builder of both the framework and the support AlertDialog.
+    public abstract class AlertBuilder<TBuilder, TDialog> : Java.Lang.Object where TBuilder : AlertBuilder<TBuilder, TDialog> where TDialog : Dialog
+    {
+        readonly Context context; readonly AlertParams p = new AlertParams();
+        protected AlertBuilder(Context context) { this.context = context; }
+        TBuilder Self => (TBuilder)this;
+        public Context Context => context;
+        public TBuilder SetTitle(string title) { p.Title = title; return Self; }
+        public TBuilder SetTitle(int titleId) { p.Title = context.Resources.GetString(titleId); return Self; }
+        public TBuilder SetMessage(string message) { p.Message = message; return Self; }
+        public TBuilder SetMessage(int messageId) { p.Message = context.Resources.GetString(messageId); return Self; }
+        public virtual TBuilder SetView(View view) { p.View = view; return Self; }
+        public virtual TBuilder SetView(int layoutResId) { p.ViewLayout = layoutResId; return Self; }
+        public virtual TBuilder SetIcon(int iconId) => Self;
+        public virtual TBuilder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return Self; }
+        public virtual TBuilder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { p.OnDismiss = listener; return Self; }
+        public TBuilder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return Self; }
+        public TBuilder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[0] = text; p.ButtonHandler[0] = handler; return Self; }
+        public TBuilder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[1] = text; p.ButtonHandler[1] = handler; return Self; }
+        public TBuilder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[2] = text; p.ButtonHandler[2] = handler; return Self; }
+        public TBuilder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.Resources.GetString(textId), handler);
+        public TBuilder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.Resources.GetString(textId), handler);
+        protected abstract TDialog NewDialog();
+        public virtual TDialog Create() { var d = NewDialog(); p.Build(d); return d; }
+        public virtual TDialog Show() { var d = Create(); d.Show(); return d; }
+    }
+
     public class AlertDialog : Dialog
     {
         protected internal AlertDialog(Context context) : base(context) { }
         public Button GetButton(int whichButton) => FindViewById(whichButton == -1 ? Android.Resource.Id.Button1 : whichButton == -2 ? Android.Resource.Id.Button2 : Android.Resource.Id.Button3) as Button;
         public void SetMessage(string message) { if (FindViewById(Android.Resource.Id.Message) is TextView t) t.Text = message; }
 
-        public class Builder : Java.Lang.Object
+        public class Builder : AlertBuilder<Builder, AlertDialog>
         {
-            readonly Context context; readonly AlertParams p = new AlertParams();
-            public Builder(Context context) { this.context = context; }
-            public Builder(Context context, int themeResId) : this(context) { }
-            public Context Context => context;
-            public Builder SetTitle(string title) { p.Title = title; return this; }
-            public Builder SetTitle(int titleId) { p.Title = context.Resources.GetString(titleId); return this; }
-            public Builder SetMessage(string message) { p.Message = message; return this; }
-            public Builder SetMessage(int messageId) { p.Message = context.Resources.GetString(messageId); return this; }
-            public virtual Builder SetView(View view) { p.View = view; return this; }
-            public virtual Builder SetView(int layoutResId) { p.ViewLayout = layoutResId; return this; }
-            public virtual Builder SetIcon(int iconId) => this;
-            public virtual Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
-            public virtual Builder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { p.OnDismiss = listener; return this; }
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[0] = text; p.ButtonHandler[0] = handler; return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[1] = text; p.ButtonHandler[1] = handler; return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[2] = text; p.ButtonHandler[2] = handler; return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.Resources.GetString(textId), handler);
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.Resources.GetString(textId), handler);
-            public virtual AlertDialog Create() { var d = new AlertDialog(context); p.Build(d); return d; }
-            public virtual AlertDialog Show() { var d = Create(); d.Show(); return d; }
+            public Builder(Context context) : base(context) { }
+            public Builder(Context context, int themeResId) : base(context) { }
+            protected override AlertDialog NewDialog() => new AlertDialog(Context);
         }
     }
 

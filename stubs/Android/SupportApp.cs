@@ -479,29 +479,11 @@ namespace Android.Support.V7.App
         public Button GetButton(int whichButton) => FindViewById(whichButton == -1 ? Android.Resource.Id.Button1 : whichButton == -2 ? Android.Resource.Id.Button2 : Android.Resource.Id.Button3) as Button;
         public void SetMessage(string message) { if (FindViewById(Android.Resource.Id.Message) is TextView t) t.Text = message; }
 
-        public class Builder : Java.Lang.Object
+        public class Builder : Android.App.AlertBuilder<Builder, AlertDialog>
         {
-            readonly Context context; readonly AlertParams p = new AlertParams();
-            public Builder(Context context) { this.context = context; }
-            public Builder(Context context, int themeResId) : this(context) { }
-            public Context Context => context;
-            public Builder SetTitle(string title) { p.Title = title; return this; }
-            public Builder SetTitle(int titleId) { p.Title = context.Resources.GetString(titleId); return this; }
-            public Builder SetMessage(string message) { p.Message = message; return this; }
-            public Builder SetMessage(int messageId) { p.Message = context.Resources.GetString(messageId); return this; }
-            public virtual Builder SetView(Android.Views.View view) { p.View = view; return this; }
-            public virtual Builder SetView(int layoutResId) { p.ViewLayout = layoutResId; return this; }
-            public virtual Builder SetIcon(int iconId) => this;
-            public virtual Builder SetCancelable(bool cancelable) { p.Cancelable = cancelable; return this; }
-            public virtual Builder SetOnDismissListener(IDialogInterfaceOnDismissListener listener) { p.OnDismiss = listener; return this; }
-            public Builder SetItems(string[] items, EventHandler<DialogClickEventArgs> handler) { p.Items = items; p.ItemsHandler = handler; return this; }
-            public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[0] = text; p.ButtonHandler[0] = handler; return this; }
-            public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[1] = text; p.ButtonHandler[1] = handler; return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { p.ButtonText[2] = text; p.ButtonHandler[2] = handler; return this; }
-            public Builder SetPositiveButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetPositiveButton(context.Resources.GetString(textId), handler);
-            public Builder SetNegativeButton(int textId, EventHandler<DialogClickEventArgs> handler) => SetNegativeButton(context.Resources.GetString(textId), handler);
-            public virtual AlertDialog Create() { var d = new AlertDialog(context); p.Build(d); return d; }
-            public virtual AlertDialog Show() { var d = Create(); d.Show(); return d; }
+            public Builder(Context context) : base(context) { }
+            public Builder(Context context, int themeResId) : base(context) { }
+            protected override AlertDialog NewDialog() => new AlertDialog(Context);
         }
     }
 
