@@ -443,10 +443,6 @@ namespace Alridor.Activities
                 ShowProgressDialog("");
                 message = await new Utility().GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), section.ToString());
             }
-            catch (Exception)
-            {
-                message = null;
-            }
             finally
             {
                 HideProgressDialog();
