@@ -22,6 +22,7 @@
 //   void Item(string id, int n)   row n of a ListView/GridView/RecyclerView (click), a Spinner (select),
 //        ViewPager (page), NumberPicker (value), RadioGroup (nth button), NavigationView (nth item)
 //   void Menu(string id)   a NavigationView item or an options menu item of the top activity; "home" = up/drawer button
+//        (none while a dialog or another app is shown)
 //   void Back()   dialog (if cancelable) or activity OnBackPressed, or return from another app
 //   Task Push(IDictionary<string,string> data)   hands a RemoteMessage to the app's FirebaseMessagingService (background thread)
 //   Task RefreshToken()   makes a new FirebaseToken and calls the app's FirebaseInstanceIdService.OnTokenRefresh (background thread)
@@ -263,6 +264,8 @@ namespace StandIn
         public static void Menu(string id)
         {
             var a = TopActivity ?? throw new InvalidOperationException("no activity");
+            var (root, title) = Window();
+            if (root != a.Content) throw new KeyNotFoundException("No menu item '" + id + "' on " + title);
             foreach (var nav in a.Content.All().OfType<Android.Support.Design.Widget.NavigationView>())
             {
                 var item = nav.MenuImpl.AllItems().FirstOrDefault(i => string.Equals(Inflater.NameOfId(i.ItemId), id, StringComparison.OrdinalIgnoreCase));

@@ -43,13 +43,14 @@ bool Execute(string line)
     return true;
 }
 
-// Commands are read one at a time; the next is read once the screen has been still for a moment.
+// Commands are read one at a time; each runs once the screen has been still for a moment.
 new Thread(() =>
 {
     string line;
     while ((line = Console.ReadLine()) != null)
     {
         var l = line;
+        while (!quit && Environment.TickCount64 - Interlocked.Read(ref lastChange) < 1500) Thread.Sleep(50);
         Console.WriteLine("> " + l);
         for (long end = Environment.TickCount64 + 10000; ;)
         {
@@ -61,7 +62,6 @@ new Thread(() =>
             Thread.Sleep(200);
         }
         Thread.Sleep(100);
-        while (!quit && Environment.TickCount64 - Interlocked.Read(ref lastChange) < 1500) Thread.Sleep(50);
     }
     eof = true;
 }) { IsBackground = true }.Start();
