@@ -61,7 +61,6 @@ new Thread(() =>
             if (Environment.TickCount64 > end) { Console.WriteLine("error: no shown view for: " + l); break; }
             Thread.Sleep(200);
         }
-        Thread.Sleep(100);
     }
     eof = true;
 }) { IsBackground = true }.Start();
