@@ -289,7 +289,10 @@ namespace Alridor.Activities
 
                 
 
-                // This final dialog has no IsFinishing check, unlike the earlier ones.
+                // Back or Up may have finished the activity while the request was awaited.
+                if (IsFinishing)
+                    return;
+
                 customDialogParameters = new CustomDialogParameters();
                 customDialogParameters.title = "توجه";
                 customDialogParameters.message = message;

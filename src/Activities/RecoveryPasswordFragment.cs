@@ -247,6 +247,10 @@ namespace Alridor.Activities
                     return;
                 }
 
+                // The user may have left the screen while the request was awaited.
+                if (Activity == null || Activity.IsFinishing)
+                    return;
+
                 string message = string.Empty;
                 // With no ResultMessage key the message stays empty and is still shown.
                 if (jsonValue.ContainsKey("ResultMessage"))
@@ -272,7 +276,6 @@ namespace Alridor.Activities
 
 
 
-                // Unlike the earlier dialogs, this one is built without checking Activity.
                 customDialogParameters = new CustomDialogParameters();
                 customDialogParameters.title = "توجه";
                 customDialogParameters.message = message;

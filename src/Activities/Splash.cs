@@ -244,7 +244,7 @@ namespace Alridor.Activities
                                 // One object serves both buttons and carries the validation
                                 // result, so either path can still reach StartApp.
                                 SplashNewVersionLinkParams objParams = new SplashNewVersionLinkParams();
-                                objParams.newVersionLink = exclusiveAppLink;
+                                objParams.newVersionLink = latestversionLink;
                                 objParams.validUser = isUserValid;
                                 objParams.appNewVersionForceUpgrade = appNewVersionForceUpgrade;
 
@@ -334,8 +334,8 @@ namespace Alridor.Activities
             base.OnDestroy();
         }
 
-        // Fixed store link placed in the version dialog's parameters as the link its OK action
-        // opens.
+        // Store listing of this app. The version dialog's OK action opens the server's latest
+        // version link instead.
         private readonly string exclusiveAppLink = "https://play.google.com/store/apps/details?id=com.alridor.myalridor";
 
         // Button callback; the argument is ignored, and the null check covers a call made before

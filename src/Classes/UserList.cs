@@ -69,7 +69,17 @@ namespace Alridor.Classes
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            View view = convertView ?? inflater.Inflate(Resource.Layout.row_user_list, parent, false);
+            View view = convertView;
+            if (view == null)
+            {
+                view = inflater.Inflate(Resource.Layout.row_user_list, parent, false);
+                // One handler a row view; it raises the login name that the last bind left in the
+                // icon's tag, so a recycled row deletes only the account it shows.
+                view.FindViewById<ImageView>(Resource.Id.imgDeleteIsgUser).Click += delegate (object sender, EventArgs e)
+                {
+                    deleteClickEvent(((View)sender).Tag.ToString());
+                };
+            }
             var item = itemList[position];
 
             view.FindViewById<TextView>(Resource.Id.txtGetUserIsgLoginName).Typeface = MyApp.IRANSans;
@@ -81,9 +91,7 @@ namespace Alridor.Classes
             ImageView deleteIcon = view.FindViewById<ImageView>(Resource.Id.imgDeleteIsgUser);
             ImageView Current = view.FindViewById<ImageView>(Resource.Id.imgCurrentIsgUser);
             Android.Support.Constraints.ConstraintLayout background = view.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.llIsgUser);
-            // Clearing the listener does not remove Click handlers added with +=, so a recycled
-            // row can fire several handlers, including ones holding another item's login name.
-            deleteIcon.SetOnClickListener(null);
+            deleteIcon.Tag = item.LoginName;
             if (ServiceList.loginName == item.LoginName)
             {
                 Current.Visibility = ViewStates.Visible;
@@ -93,14 +101,6 @@ namespace Alridor.Classes
             {
                 Current.Visibility = ViewStates.Invisible;
                 deleteIcon.Visibility = ViewStates.Visible;
-                // The closure captures this row's item, so the event carries the login name bound
-                // when the view was built.
-                deleteIcon.Click += delegate (object sender, EventArgs e)
-                {
-
-                    deleteClickEvent(item.LoginName);
-
-                };
             }
 
             return view;

@@ -225,8 +225,10 @@ namespace Alridor.Tests
                 Assert.Contains(State.Comments, c => c.LoginName == "1001" && c.Text == "سرعت خوب است");
         }
 
-        [Fact]
-        public void RecoveryPassword_FromAddUser_SendsTheRequest()
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RecoveryPassword_FromAddUser_SendsTheRequest(bool leaveBeforeTheAnswer)
         {
             LoginAs();
             Host.Menu("m_adduser");
@@ -236,6 +238,15 @@ namespace Alridor.Tests
             Host.Type("txtUserName", "1001");
             Host.Type("txtEmail", "user1001@example.test");
             Host.Tap("txtHeader");
+            if (leaveBeforeTheAnswer)
+            {
+                Host.Back();
+                Until(() => State.RecoveryRequests.Count == 1, "the request");
+                Host.RunFor(1000);
+                Assert.Empty(Host.Crashes);
+                Assert.Null(Host.TopDialog);
+                return;
+            }
             Until(() => Message() != null, "the answer");
             Assert.Contains(State.RecoveryRequests, r => r.LoginName == "1001" && r.Email == "user1001@example.test" && r.Ok);
         }

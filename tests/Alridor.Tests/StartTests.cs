@@ -44,7 +44,7 @@ namespace Alridor.Tests
             else
                 Until(() => Host.TopActivity == null, "the app to close");
             if (button == "buttonOk")
-                Assert.Equal("https://play.google.com/store/apps/details?id=com.alridor.myalridor", Host.ExternalIntents.Single().Data.ToString());
+                Assert.Equal("http://127.0.0.1:5080/pages/site", Host.ExternalIntents.Single().Data.ToString());
         }
 
         [Fact]
