@@ -108,7 +108,9 @@ namespace Alridor.Activities
 
         public override void OnResume()
         {
-            // base.OnResume is skipped while the fragment is detached, finishing or being removed.
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
+
             if (Activity == null || Activity.IsFinishing ||!IsAdded ||Context == null)
                 return;
 
@@ -116,26 +118,26 @@ namespace Alridor.Activities
             {
                 return;
             }
-
-            base.OnResume();
         }
 
         async Task<List<BoltOnViewModel>> GetEnergyPromotionsAsync()
         {
             List<BoltOnViewModel> list;
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Context;
             try
             {
-                (((Home)Context)).ShowProgressDialog("");
+                home.ShowProgressDialog("");
                 list = await ServiceList.getBoltonPromotionList();
             }
             finally
             {
-                (((Home)Context)).HideProgressDialog();
+                home.HideProgressDialog();
             }
 
 
             // After the await the fragment may have been detached; null then means no list to
-            // show, and the caller shows the empty-list message.
+            // show, and the caller shows the empty-list message through the view's own resources.
             if (Activity == null || Activity.IsFinishing || !IsAdded)
             {
                 return null;
@@ -164,15 +166,17 @@ namespace Alridor.Activities
         async Task<List<TopUpViewModel>> GetTrafficPromotionsAsync()
         {
             List<TopUpViewModel> list;
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Context;
             try
             {
-                (((Home)Context)).ShowProgressDialog("");
+                home.ShowProgressDialog("");
 
                 list = await ServiceList.getTopUpPromotionList();
             }
             finally
             {
-                (((Home)Context)).HideProgressDialog();
+                home.HideProgressDialog();
             }
 
             if (Activity == null || Activity.IsFinishing || !IsAdded)
@@ -200,15 +204,17 @@ namespace Alridor.Activities
         async Task<List<ServiceViewModel>> GetServicePromotionsAsync()
         {
             List<ServiceViewModel> list;
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Context;
             try
             {
-                (((Home)Context)).ShowProgressDialog("");
+                home.ShowProgressDialog("");
 
                 list = await ServiceList.getServicePromotionList();
             }
             finally
             {
-                (((Home)Context)).HideProgressDialog();
+                home.HideProgressDialog();
             }
 
             if (Activity == null || Activity.IsFinishing || !IsAdded)
@@ -244,7 +250,7 @@ namespace Alridor.Activities
 
             if (listBoltOn == null || !listBoltOn.Any())
             {
-                noResult.Text = Resources.GetString(Resource.String.emptyEnergyListMessage);
+                noResult.Text = noResult.Resources.GetString(Resource.String.emptyEnergyListMessage);
                 noResult.Visibility = ViewStates.Visible;
                 return;
             }
@@ -285,9 +291,8 @@ namespace Alridor.Activities
                     {
                         listBoltOn[e].Selected = false;
                         ((Home)Context).RemoveBoltonFromBasket(listBoltOn[e]);
-                        // Deselecting re-enables every add-on this one had denied. An add-on
-                        // denied by two selected add-ons is re-enabled here even though the other
-                        // still denies it.
+                        // Deselecting re-enables every add-on this one had denied, unless another
+                        // selected add-on still denies it.
                         if (listBoltOn[e].DeniedBoltOnIds != null && listBoltOn[e].DeniedBoltOnIds.Any())
                         {
                             List<int> changeIndex = new List<int>();
@@ -302,7 +307,7 @@ namespace Alridor.Activities
                                     // FindIndex returns -1 for them.
                                     if (deniedIndex > -1)
                                     {
-                                        listBoltOn[deniedIndex].Denied = false;
+                                        listBoltOn[deniedIndex].Denied = listBoltOn.Any(b => b.Selected && b.DeniedBoltOnIds != null && b.DeniedBoltOnIds.Contains(bolton));
                                         changeIndex.Add(deniedIndex);
                                     }
                                 }
@@ -371,7 +376,7 @@ namespace Alridor.Activities
             }
             else
             {
-                noResult.Text = Resources.GetString(Resource.String.emptyTrafficListMessage);
+                noResult.Text = noResult.Resources.GetString(Resource.String.emptyTrafficListMessage);
                 noResult.Visibility = ViewStates.Visible;
                 return;
             }
@@ -445,7 +450,7 @@ namespace Alridor.Activities
             }
             else
             {
-                noResult.Text = Resources.GetString(Resource.String.emptyServiceListMessage);
+                noResult.Text = noResult.Resources.GetString(Resource.String.emptyServiceListMessage);
                 noResult.Visibility = ViewStates.Visible;
                 return;
             }

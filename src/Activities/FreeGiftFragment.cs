@@ -62,10 +62,12 @@ namespace Alridor.Activities
                     string loginName = utility.RetrieveFromSharedPrefString("loginName", string.Empty);
                     string strEncryptedPassExt = utility.RetrieveFromSharedPrefString("pass", string.Empty);
                     JsonValue activateResult;
+                    // Kept for the finally block, as the fragment may be detached by then.
+                    var home = (Home)Activity;
 
                     try
                     {
-                        ((Home)Activity).ShowProgressDialog("");
+                        home.ShowProgressDialog("");
                         activateResult = await jsrvc.ActivateFreeGiftForUser(this.Resources.GetString(Resource.String.CrmUri_mobile), loginName, strEncryptedPassExt, _banner.FreeGiftId);
                     }
                     catch
@@ -76,14 +78,14 @@ namespace Alridor.Activities
                     }
                     finally
                     {
-                        ((Home)Activity).HideProgressDialog();
+                        home.HideProgressDialog();
                     }
 
                     if (activateResult == null)
                     {
                         // The fragment may be detached by the time the await returns; a dialog on
                         // a finishing activity would throw.
-                        if (!Activity.IsFinishing)
+                        if (Activity != null && !Activity.IsFinishing)
                         {
                             var builder = new AlertDialog.Builder(View.Context, Resource.Style.AlertDialogCustom);
 
@@ -94,7 +96,7 @@ namespace Alridor.Activities
                         }
                         return;
                     }
-                    else
+                    else if (Activity != null && !Activity.IsFinishing)
                     {
                         var builder = new AlertDialog.Builder(View.Context, Resource.Style.AlertDialogCustom);
 

@@ -83,9 +83,11 @@ namespace Alridor.Activities
                     var jsrvc = new Services();
                     var utility = new Utility();
                     JsonValue activateGiftCodeResult;
+                    // Kept for the finally block, as the fragment may be detached by then.
+                    var home = (Home)Activity;
                     try
                     {
-                        ((Home)Activity).ShowProgressDialog("");
+                        home.ShowProgressDialog("");
                         activateGiftCodeResult = await jsrvc.RegisterGiftCode(this.Resources.GetString(Resource.String.CrmUri), loginName, strEncryptedPassExt, giftCode);
                     }
                     catch
@@ -96,7 +98,7 @@ namespace Alridor.Activities
                     }
                     finally
                     {
-                        ((Home)Activity).HideProgressDialog();
+                        home.HideProgressDialog();
                     }
                     if (activateGiftCodeResult == null)
                     {

@@ -108,7 +108,8 @@ namespace Alridor.Activities
                 {
                     // An upgrade item in the basket expires 3 minutes after its cache time. For
                     // example, with a cache time of 10 minutes and an update at 12:00, taps after
-                    // 12:13 take this branch. The basket is emptied and the user is sent home.
+                    // 12:13 take this branch. The basket is emptied, the user is sent home and
+                    // nothing is checked out.
                     if (Alridor.Classes.ShoppingCartData.HasService() && Alridor.Classes.ShoppingCartData.currentServiceFromUpgrade
                             && (DateTime.Compare(ServiceList.listUpgradeServiceUpdateTime.AddMinutes(ServiceList.cacheTimeMinuteUpgradeService + 3), DateTime.Now) < 0))
                     {
@@ -122,6 +123,7 @@ namespace Alridor.Activities
                             ((Home)Activity).selectedMenu = 0;
                             ((Home)Activity).SelectItem(0);
                         }
+                        return;
                     }
 
                     Services service = new Services();
@@ -485,9 +487,11 @@ namespace Alridor.Activities
                 System.Json.JsonValue jsonPaymentProviders;
                 // A fresh list is made on every resume, so a reload never adds to stale entries.
                 this.bankList = new List<BankImage>();
+                // Kept for the finally block, as the fragment may be detached by then.
+                var home = (Home)Activity;
                 try
                 {
-                    ((Home)Activity).ShowProgressDialog("");
+                    home.ShowProgressDialog("");
                     jsonPaymentProviders = await servicePayment.GetPaymentProviders(
                                                                 Resources.GetString(Resource.String.ApiKeyPaymentProviders),
                                                                 loginName, 
@@ -528,7 +532,7 @@ namespace Alridor.Activities
                 }
                 finally
                 {
-                    ((Home)Activity).HideProgressDialog();
+                    home.HideProgressDialog();
                 }
                 // The error is based on the raw reply. If every entry lacked a Caption, the grid
                 // gets an empty list and no message is shown.
@@ -547,7 +551,7 @@ namespace Alridor.Activities
                         dialog1.Show();
                     }
                 }
-                else
+                else if (Activity != null && !Activity.IsFinishing)
                 {
                     // The grid is found through the activity, because this view belongs to the
                     // fragment shown there.

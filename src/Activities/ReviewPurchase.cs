@@ -690,9 +690,11 @@ namespace Alridor.Activities
                 if (this.Activity == null || this.Activity.IsFinishing || this.IsAdded == false) { return; }
 
                 // A null json means either the call threw or the server sent an empty reply. In
-                // both cases a generic error is shown and the totals keep their earlier text.
+                // both cases a generic error is shown and the totals keep their earlier text, but
+                // the earlier basket is dropped, so payment cannot go on with it.
                 if (string.IsNullOrWhiteSpace(json))
                 {
+                    shoppingBasketResult = null;
                     if (this.Activity != null && !this.Activity.IsFinishing)
                     {
                         var alert = new Android.Support.V7.App.AlertDialog.Builder(View.Context, Resource.Style.AlertDialogTheme);

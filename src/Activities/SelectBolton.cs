@@ -110,9 +110,10 @@ namespace Alridor.Activities
             {
                 foreach (var hsa in listBoltOn)
                 {
-                    // Restores the checked state from the basket, since freshly fetched items
-                    // carry no selection.
+                    // Restores the checked and denied states from the basket, since freshly fetched
+                    // items carry neither.
                     hsa.Selected = ShoppingCartData.IsBoltonSelected(hsa);
+                    hsa.Denied = listBoltOn.Any(b => b.Id != hsa.Id && b.DeniedBoltOnIds != null && b.DeniedBoltOnIds.Contains(hsa.Id) && ShoppingCartData.IsBoltonSelected(b));
                 }
 
                 // Sorting happens after selection is restored so that index-based lookups in the
@@ -156,8 +157,8 @@ namespace Alridor.Activities
                     {
                         listBoltOn[e].Selected = false;
                         ((Home)Context).RemoveBoltonFromBasket(listBoltOn[e]);
-                        // Deselecting clears Denied on every add-on this one denied. If two
-                        // selected add-ons deny the same third one, removing either re-enables it.
+                        // Deselecting clears Denied on every add-on this one denied, unless another
+                        // selected add-on still denies it.
                         if (listBoltOn[e].DeniedBoltOnIds != null && listBoltOn[e].DeniedBoltOnIds.Any())
                         {
                             var indxesList = new List<int>();
@@ -172,7 +173,7 @@ namespace Alridor.Activities
                                     var indx = listBoltOn.FindIndex(b => b.Id == bolton);
                                     if (indx > -1)
                                     {
-                                        listBoltOn[indx].Denied = false;
+                                        listBoltOn[indx].Denied = listBoltOn.Any(b => b.Selected && b.DeniedBoltOnIds != null && b.DeniedBoltOnIds.Contains(bolton));
                                         indxesList.Add(indx);
                                     }
                                 }

@@ -98,16 +98,18 @@ namespace Alridor.Activities
             ServiceList.loginName = loginName;
             ServiceList.pass = pass;
 
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = Context as Home;
             try
             {
-                (Context as Home).ShowProgressDialog("");
+                home.ShowProgressDialog("");
                 // The dialog is hidden in finally, so a failed fetch does not leave it on screen.
                 // Any exception still leaves this async void method.
                 listTopUp = await ServiceList.getTopUpList();
             }
             finally
             {
-                (Context as Home).HideProgressDialog();
+                home.HideProgressDialog();
             }
 
             // After the await the fragment may already be paused or gone. Its View would then be

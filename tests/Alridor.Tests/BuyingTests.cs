@@ -225,6 +225,48 @@ namespace Alridor.Tests
             Assert.Equal(32, ShoppingCartData.getSelectedTopUp().Id);
         }
 
+        // Two selected add-ons deny a third: deselecting one leaves it denied.
+        [Fact]
+        public void Festival_BoltonStaysDeniedWhileAnotherSelectedDeniesIt()
+        {
+            foreach (var b in State.BoltOns)
+                b.Price.IsPromotion = true;
+            State.Find(State.BoltOns, 23).DeniedBoltOnIds = new[] { 22 };
+            LoginAs();
+            Open(Enums.MenuItem.festival, "buttonEnergy");
+            UntilRows("lstBoltOn", 3);
+            int Row(int id) => Array.FindIndex(Rows("lstBoltOn"), r => r.Contains("/b" + id + ".png"));
+            Until(() => Row(21) >= 0 && Row(22) >= 0 && Row(23) >= 0, "the images");
+            var row = new[] { 21, 22, 23 }.ToDictionary(id => id, Row);
+            Host.Item("lstBoltOn", row[21]);
+            Host.Item("lstBoltOn", row[23]);
+            UntilBadge(2);
+            Host.Item("lstBoltOn", row[21]);
+            UntilBadge(1);
+            Assert.Contains(S(Resource.String.BoltonSelectedIsDenied), Rows("lstBoltOn")[row[22]]);
+        }
+
+        // Left before its list arrives, a section drops the answer without a crash.
+        [Theory]
+        [InlineData(Enums.MenuItem.purchaseTraffic, "SelectTopUp", null)]
+        [InlineData(Enums.MenuItem.festival, "FestivalFragment", "buttonTraffic")]
+        public void LeavingBeforeTheListArrives_DoesNotCrash(Enums.MenuItem menu, string fragment, string tab)
+        {
+            LoginAs();
+            Home.SelectItem((int)menu);
+            Until(() => Home.SupportFragmentManager.Fragments.Any(f => f.IsResumed && f.GetType().Name == fragment), fragment);
+            if (tab != null)
+            {
+                Until(() => Host.Find("dialog_frame") == null, "the first list");
+                Host.Tap(tab);
+            }
+            Host.Back();
+            Until(() => Host.Find("btnServiceExtendMenu") != null && Host.Find("dialog_frame") == null, "the dashboard with no progress shown");
+            Host.RunFor(1000);
+            Assert.Null(Host.Find("dialog_frame"));
+            Assert.Empty(Host.Crashes);
+        }
+
         [Fact]
         public void Review_ShowsTheServerSumsAndRemovesItems()
         {
@@ -249,6 +291,27 @@ namespace Alridor.Tests
             Host.Tap("button1");
             UntilShown("txtNoReviewPurchaseMsg");
             UntilBadge(0);
+        }
+
+        // A removal whose redraw gets no basket from the server leaves nothing to pay for.
+        [Fact]
+        public void Review_FailedRedraw_DropsTheEarlierBasket()
+        {
+            ChooseService("1001", 1);
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Host.Item("rvSelectBoltonForBuy", 0);
+            Host.Tap("textView1");
+            Review("3,706,000 ریال");
+            Server.Stop();
+            Host.Tap("imageDeleteBolton");
+            UntilShown("button1");
+            Host.Tap("button1");
+            UntilScreen(S(Resource.String.errok1));
+            Host.Tap("button1");
+            Host.Tap("chkboxAgreement");
+            Host.Tap("btnEditEmail");
+            Host.RunFor(500);
+            Assert.DoesNotContain(Home.SupportFragmentManager.Fragments, f => f is PaymentProviderSelect);
         }
 
         [Fact]
@@ -388,6 +451,40 @@ namespace Alridor.Tests
             Assert.Equal("Paid", State.Baskets.Single(b => b.Id == pay.BasketId).Status);
         }
 
+        [Fact]
+        public void Payment_LeftWhileTheGatewaysLoad_DoesNotCrash()
+        {
+            ToPayment(0);
+            Until(() => Home.SupportFragmentManager.Fragments.Any(f => f.IsResumed && f is PaymentProviderSelect), "the payment screen");
+            Host.Back();
+            Review("2,725,000 ریال");
+            Host.RunFor(500);
+            Assert.Null(Host.Find("dialog_frame"));
+            Assert.Empty(Host.Crashes);
+        }
+
+        [Fact]
+        public void Payment_ExpiredUpgrade_GoesHomeWithoutCheckingOut()
+        {
+            ChooseService("1001", 1, upgrade: true);
+            Review("6,508,334 ریال");
+            Host.Tap("chkboxAgreement");
+            Host.Tap("chkboxHighSpeedAgreement");
+            Host.Tap("btnEditEmail");
+            UntilRows("bankProviderGrid", 3);
+            ServiceList.listUpgradeServiceUpdateTime = DateTime.Now.AddMinutes(-ServiceList.cacheTimeMinuteUpgradeService - 4);
+            using (var http = new Flurl.Http.Testing.HttpTest())
+            {
+                http.AllowRealHttp();
+                Host.Item("bankProviderGrid", 0);
+                UntilShown("btnServiceExtendMenu");
+                Host.RunFor(1000);
+                Assert.DoesNotContain(http.CallLog, c => c.Request.Url.ToString().EndsWith("/ApiKeyCheckOut"));
+            }
+            Assert.Contains(S(Resource.String.upgradeTimeOut), Host.Toasts);
+            Assert.Empty(Host.Crashes);
+        }
+
         [Theory]
         [InlineData(false)]
         [InlineData(true)]
@@ -472,6 +569,16 @@ namespace Alridor.Tests
             Host.Back();
             UntilRows("rvSelectBoltonForBuy", 3);
             Until(() => Rows("rvSelectBoltonForBuy")[1].Contains(S(Resource.String.BoltonSelectedIsDenied)), "denied row");
+            // Removed on the review, the bolt-on no longer denies the other when the list returns.
+            Host.Tap("textView1");
+            Review("981,000 ریال");
+            Host.Tap("imageDeleteBolton");
+            UntilShown("button1");
+            Host.Tap("button1");
+            UntilBadge(0);
+            Host.Back();
+            UntilRows("rvSelectBoltonForBuy", 3);
+            Assert.DoesNotContain(S(Resource.String.BoltonSelectedIsDenied), Rows("rvSelectBoltonForBuy")[1]);
             var items = new[] { 21, 22 }.Select(id => new Alridor.Server.BasketItem { Kind = "BoltOn", Product = State.Find(State.BoltOns, id) }).ToList();
             Assert.NotNull(State.CreateBasket(State.FindUser("1001"), items, false, out var basket));
             Assert.Null(basket);

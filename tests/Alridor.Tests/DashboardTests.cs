@@ -135,6 +135,20 @@ namespace Alridor.Tests
             Assert.Equal(State.Banners[0].Link.Replace("{BASE}", "http://127.0.0.1:5080/"), UntilIntent(1).Data.ToString());
         }
 
+        [Fact]
+        public void Banners_GiftLeftBeforeTheReply_DoesNotCrash()
+        {
+            LoginAs();
+            Until(() => Host.Find<ViewPager>("AdvertiseViewPager").Adapter?.Count == 4, "the banners");
+            Host.Item("AdvertiseViewPager", 0);
+            UntilShown("imgBanner");
+            Host.Tap("imgBanner");
+            Host.Back();
+            Until(() => State.FreeGifts[0].ActivatedBy.Contains("1001"), "the gift to be activated");
+            Host.RunFor(1000);
+            Assert.Empty(Host.Crashes);
+        }
+
         [Theory]
         [InlineData("1001", "")]
         [InlineData("1002", "ok")]

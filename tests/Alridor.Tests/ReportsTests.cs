@@ -208,6 +208,21 @@ namespace Alridor.Tests
         }
 
         [Fact]
+        public void GiftCode_LeftBeforeTheReply_DoesNotCrash()
+        {
+            LoginAs();
+            Host.Tap("btnGiftMenu");
+            UntilShown("btnSend");
+            Host.Type("txtGiftCode", "GIFT5G");
+            Host.Tap("btnSend");
+            Host.Back();
+            Until(() => State.GiftCodes.Single(g => g.Code == "GIFT5G").UsedBy == "1001", "the code to be used");
+            Until(() => Host.Find("btnReportsMenu") != null && Host.Find("dialog_frame") == null, "the dashboard with no progress shown");
+            Host.RunFor(500);
+            Assert.Empty(Host.Crashes);
+        }
+
+        [Fact]
         public void Messages_ReadingOne_ShowsItsBodyAndMarksItRead()
         {
             LoginAs();
