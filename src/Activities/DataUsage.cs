@@ -252,11 +252,11 @@ namespace Alridor.Activities
                         return;
                     }
 
-                    // Esfand (month 12) is clamped to 29 days. Any day above 30 has already been
-                    // rejected, so this only turns 30 into 29, including in leap years.
-                    if (selectedfromMonth == 12 && selectedfromDay > 29)
+                    // Esfand (month 12) is clamped to 29 days outside leap years. Any day above 30
+                    // has already been rejected, so this only turns 30 into 29.
+                    if (selectedfromMonth == 12 && selectedfromDay > pCalendar.GetDaysInMonth(selectedfromYear, 12))
                         selectedfromDay = 29;
-                    if (selectedtoMonth == 12 && selectedtoDay > 29)
+                    if (selectedtoMonth == 12 && selectedtoDay > pCalendar.GetDaysInMonth(selectedtoYear, 12))
                         selectedtoDay = 29;
 
                     // These assignments replace the fromDate/toDate captured from OnCreateView, so

@@ -126,9 +126,11 @@ namespace Alridor.Activities
                     var service = new Services();
                     var util = new Classes.Utility();
                     JsonValue res = null;
+                    // Kept for the finally block, as the fragment may be detached by then.
+                    var home = (Home)Activity;
                     try
                     {
-                        ((Home)Activity).ShowProgressDialog("");
+                        home.ShowProgressDialog("");
                         res = await service.SendComment(Resources.GetString(Resource.String.urlActionSaveMessage), loginName, txtComment.Text);
                     }
                     catch
@@ -137,7 +139,7 @@ namespace Alridor.Activities
                     }
                     finally
                     {
-                        ((Home)Activity).HideProgressDialog();
+                        home.HideProgressDialog();
                     }
 
                     if (res == null)
@@ -175,11 +177,12 @@ namespace Alridor.Activities
         }
         public override void OnResume()
         {
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
             if (Activity == null || Activity.IsFinishing || !IsAdded || Context == null || !IsResumed || IsRemoving)
             {
                 return;
             }
-            base.OnResume();
         }
     }
 }

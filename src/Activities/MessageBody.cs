@@ -8,7 +8,8 @@ using Alridor.Classes;
 namespace Alridor.Activities
 {
     /// <summary>
-    /// Dialog that shows one message's title and HTML body; both must be set before it is shown.
+    /// Dialog that shows one message's title and HTML body; both must be set before it is shown,
+    /// and are kept in its arguments.
     /// </summary>
     public class MessageBody : DialogFragment
     {
@@ -17,23 +18,28 @@ namespace Alridor.Activities
 
         public static MessageBody NewInstance(Bundle bundle)
         {
-            var fragment = new MessageBody { Arguments = bundle };
+            var fragment = new MessageBody { Arguments = bundle ?? new Bundle() };
             return fragment;
         }
 
         public void SetBody(string body)
         {
             _body = body;
+            Arguments.PutString("body", body);
         }
 
         public void SetTitle(string title)
         {
             _title = title;
+            Arguments.PutString("title", title);
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             var level1View = inflater.Inflate(Resource.Layout.dialog_message_body, container, false);
+            // A dialog the system recreates keeps only its arguments, so the texts come from there.
+            _title = Arguments.GetString("title");
+            _body = Arguments.GetString("body");
 
             TextView lblTitle = level1View.FindViewById<TextView>(Resource.Id.lblTitle);
             lblTitle.Text = _title;

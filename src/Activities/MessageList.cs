@@ -92,10 +92,12 @@ namespace Alridor.Activities
                 var jsrvc = new Services();
                 var utility = new Utility();
                 JsonValue readMessage;
+                // Kept for the finally block, as the fragment may be detached by then.
+                var home = (Home)Activity;
 
                 try
                 {
-                    ((Home)Activity).ShowProgressDialog("");
+                    home.ShowProgressDialog("");
                     readMessage = await jsrvc.ReadMessageAsync(Resources.GetString(Resource.String.CrmUri_123), loginName, strEncryptedPassExt, item.messageId);
                 }
                 catch
@@ -104,7 +106,7 @@ namespace Alridor.Activities
                 }
                 finally
                 {
-                    ((Home)Activity).HideProgressDialog();
+                    home.HideProgressDialog();
                 }
 
                 if (readMessage != null && readMessage.ContainsKey("Body"))
@@ -116,7 +118,8 @@ namespace Alridor.Activities
                     {
                         _listMessage[e.Position].isRead = true;
                         _listMessage[e.Position].imageRead = Resource.Drawable.readmessage20;
-                        Activity.FindViewById<ListView>(Resource.Id.lstMessage).Adapter = new MessageListAdapter(Activity, _listMessage);
+                        if (Activity != null)
+                            Activity.FindViewById<ListView>(Resource.Id.lstMessage).Adapter = new MessageListAdapter(Activity, _listMessage);
                     }
                 }
 
@@ -162,8 +165,8 @@ namespace Alridor.Activities
 
         public override void OnResume()
         {
-            // This skips base.OnResume when the fragment is detached, which the support library
-            // reports as an error.
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
             if (Activity == null || Activity.IsFinishing || !IsAdded || Context == null)
             {
                 return;
@@ -172,7 +175,6 @@ namespace Alridor.Activities
             {
                 return;
             }
-            base.OnResume();
         }
     }
 }

@@ -115,17 +115,19 @@ namespace Alridor.Activities
                 }
 
                 Services service = new Services();
-                // Runs the server call on a worker thread and waits for its result here. The
-                // returned value is not read, and the local Clicked flag is set whatever the
-                // server answers.
-                var clicked = Task.Run<System.Json.JsonValue>(() =>
+                // Runs the server call on a worker thread and awaits it, so the UI thread is not
+                // blocked. The returned value is not read, and the local Clicked flag is set
+                // whatever the server answers.
+                // The address is read here, as the worker may run after the user left the screen.
+                var url = Resources.GetString(Resource.String.ApiKey);
+                var clicked = await Task.Run<System.Json.JsonValue>(() =>
                 {
                     return service.NotificationClicked(
-                        Resources.GetString(Resource.String.ApiKey),
+                        url,
                         this.loginName,
                         item.NotificationSendRequestUserListId);
 
-                }).Result;
+                });
 
                 // Only a notice that is not yet clicked (null or false) is updated, so taps on
                 // read notices do not rebuild the list.
@@ -133,7 +135,7 @@ namespace Alridor.Activities
                 {
 
                     _listNotification[e.Position].Clicked = true;
-                    if (this.viewNotificationList != null)
+                    if (this.viewNotificationList != null && Activity != null)
                     {
                         // A new adapter is set so the row redraws in its read state.
                         viewNotificationList.Adapter = new NotificationListAdapter(Activity, _listNotification);
@@ -144,6 +146,8 @@ namespace Alridor.Activities
 
         public override void OnResume()
         {
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
             if (Activity == null || Activity.IsFinishing || !IsAdded || this.Context == null)
             {
                 return;
@@ -153,8 +157,6 @@ namespace Alridor.Activities
             {
                 return;
             }
-
-            base.OnResume();
         }
     }
 }

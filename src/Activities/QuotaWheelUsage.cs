@@ -55,16 +55,22 @@ namespace Alridor.Activities
             }
 
             UserState US;
-            // The finally hides the progress dialog even when the fetch throws. The exception
-            // still leaves this method.
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Context;
+            // The finally hides the progress dialog even when the fetch throws. A failed fetch
+            // shows the wheels as for a missing user state.
             try
             {
-                ((Home)Context).ShowProgressDialog("");
+                home.ShowProgressDialog("");
                 US = await ServiceList.getUserState(false);
+            }
+            catch
+            {
+                US = null;
             }
             finally
             {
-                ((Home)Context).HideProgressDialog();
+                home.HideProgressDialog();
             }
 
 

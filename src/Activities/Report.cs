@@ -162,8 +162,8 @@ namespace Alridor.Activities
 
         public override void OnResume()
         {
-            // Returns early when the fragment is detached, has no context, or its activity is
-            // finishing.
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
             if (Activity == null || Activity.IsFinishing ||
             !this.IsAdded || Context == null)
             {
@@ -174,8 +174,6 @@ namespace Alridor.Activities
             {
                 return;
             }
-
-            base.OnResume();
         }
 
         private async Task ReportTwoDayAsync()
@@ -189,11 +187,11 @@ namespace Alridor.Activities
             // Only the latest result is kept in activeSectionMessage. Every click overwrites it
             // before it is read, so an earlier click's message is never shown again.
             activeSectionMessage = userMessage;
-            if (!string.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 // The await may finish after the user has left the screen. The dialog is shown
                 // only while the host activity is alive. Either way the method returns, so no
-                // navigation happens while the section is disabled.
+                // navigation happens while the section is disabled or the screen is gone.
                 if (Activity != null && !Activity.IsFinishing)
                 {
                     // The DialogRtl style lays the dialog out right to left to match the Persian
@@ -234,7 +232,7 @@ namespace Alridor.Activities
             Utility utility = new Utility();
             string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             activeSectionMessage = userMessage;
-            if (!string.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
                 {
@@ -267,7 +265,7 @@ namespace Alridor.Activities
             Utility utility = new Utility();
             string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             activeSectionMessage = userMessage;
-            if (!string.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
                 {
@@ -302,7 +300,7 @@ namespace Alridor.Activities
             // reports are enabled or disabled together, separately from the usage reports.
             String userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             activeSectionMessage = userMessage;
-            if (!String.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
                 {
@@ -340,7 +338,7 @@ namespace Alridor.Activities
             Utility utility = new Utility();
             string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             activeSectionMessage = userMessage;
-            if (!String.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
                 {
@@ -373,7 +371,7 @@ namespace Alridor.Activities
             Utility utility = new Utility();
             string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             activeSectionMessage = userMessage;
-            if (!String.IsNullOrWhiteSpace(activeSectionMessage))
+            if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
                 {

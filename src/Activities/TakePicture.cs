@@ -369,6 +369,8 @@ namespace Alridor.Activities
             {
                 if (App.bitmap != null)
                 {
+                    // The view lets go of the bitmap first, so it never draws a recycled one.
+                    imageCamera?.SetImageBitmap(null);
                     App.bitmap.Recycle();
                 }
                 if (App._file != null && App._file.Exists())

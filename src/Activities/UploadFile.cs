@@ -100,7 +100,7 @@ namespace Alridor.Activities
                 }
 
                 //بارگذاری مدارک مشتریان حقوقی
-                if (string.IsNullOrWhiteSpace(profileCustomerType) || (!string.IsNullOrWhiteSpace(profileCustomerType) && (profileCustomerType.ToUpper() == "A" || profileCustomerType.ToUpper() == "C")))
+                else if (string.IsNullOrWhiteSpace(profileCustomerType) || (!string.IsNullOrWhiteSpace(profileCustomerType) && (profileCustomerType.ToUpper() == "A" || profileCustomerType.ToUpper() == "C")))
                 {
                     panelRegRequirements.Visibility = ViewStates.Gone;
                     panelPrivacyRequirements.Visibility = ViewStates.Visible;
@@ -216,7 +216,8 @@ namespace Alridor.Activities
 
         public override void OnResume()
         {
-            // Lifecycle calls that come while the host is finishing or detached are skipped.
+            // The support library requires base.OnResume on every resume, so it comes first.
+            base.OnResume();
             if (Activity == null || Activity.IsFinishing || !IsAdded || Context == null)
             {
                 return;
@@ -225,8 +226,6 @@ namespace Alridor.Activities
             {
                 return;
             }
-
-            base.OnResume();
         }
     }
 }

@@ -518,11 +518,13 @@ namespace Alridor.Activities
 		}
 
 		/// <summary>
-		/// Each lifecycle check returns before base.OnResume when the fragment is detached,
-		/// finishing or no longer resumed.
+		/// base.OnResume comes first, as the support library requires it on every resume; the
+		/// lifecycle checks then return when the fragment is detached, finishing or no longer
+		/// resumed.
 		/// </summary>
 		public override async void OnResume()
 		{
+			base.OnResume();
 			if (base.Activity == null || base.Activity.IsFinishing)
 				return;
 				
@@ -535,7 +537,6 @@ namespace Alridor.Activities
 			if (!base.IsResumed || base.IsRemoving)
 				return;
 			
-			base.OnResume();
 			try
 			{
 				Utility util = new Utility();

@@ -164,8 +164,10 @@ namespace Alridor.Classes
 				prgUsageData.Max = 100;
 			}
 
-			// These items get no days text or days bar. Both keep whatever a recycled row last
-			// showed.
+			// These items get no days text or days bar. Both are cleared first, so a recycled row
+			// does not keep the last item's days.
+			itemUsageText2.Text = "";
+			prgUsageDays.Progress = 0;
 			if (item.Name.Trim().ToUpper() != "QW_TPP_M_DYN")
 			{
 				if (item.RemainingDays > 0 || item.EndTime != DateTime.MinValue)

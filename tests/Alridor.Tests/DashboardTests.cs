@@ -276,6 +276,22 @@ namespace Alridor.Tests
             Assert.Equal(wheel.TotalRemainingQuota / (1024 * 1024) + " MB باقیمانده", Text("txtUsageDataTxt"));
         }
 
+        [Fact]
+        public void QuotaWheels_UnreadableUserState_ShowsAnEmptyWheel()
+        {
+            LoginAs();
+            ServiceList.userStateUpdateTime = DateTime.MinValue;
+            using (var http = new Flurl.Http.Testing.HttpTest())
+            {
+                http.ForCallsTo("*ApiMethod_GetUserState").RespondWith("\"{not json\"");
+                http.AllowRealHttp();
+                Host.Tap("QuotaWheelLayout");
+                Until(() => Host.Find<GridView>("quotaWheelGrid")?.Adapter != null, "the wheels");
+            }
+            Assert.Empty(Host.Crashes);
+            Assert.Null(Host.Find("dialog_frame"));
+        }
+
         [Theory]
         [InlineData("1001")]
         [InlineData("1002")]

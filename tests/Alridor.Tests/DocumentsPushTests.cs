@@ -24,8 +24,12 @@ namespace Alridor.Tests
         [Theory]
         [InlineData("1001", "pass1001", "panelRegRequirementsPerson", "panelPrivacyPolicyRequirementsLegal", "panelPersonSign", Resource.String.imagePersonSign)]
         [InlineData("1002", "pass1002", "panelPrivacyPolicyRequirementsLegal", "panelRegRequirementsPerson", "panelLegalAgentIdCard", Resource.String.imageLegalAgentIdCard)]
-        public void UploadFile_ShowsThePanelOfTheCustomerType_AndATileOpensTakePicture(string user, string pass, string panel, string otherPanel, string tile, int caption)
+        [InlineData("1003", "pass1003", "panelRegRequirementsPerson", "panelPrivacyPolicyRequirementsLegal", "panelPersonSign", Resource.String.imagePersonSign, "")]
+        public void UploadFile_ShowsThePanelOfTheCustomerType_AndATileOpensTakePicture(string user, string pass, string panel, string otherPanel, string tile, int caption, string customerType = null)
         {
+            // With no customer type the person tiles are the default.
+            if (customerType != null)
+                State.FindUser(user).Profile.CustomerType = customerType;
             LoginAs(user, pass);
             Host.Menu("m_uploadfile");
             UntilShown(panel);

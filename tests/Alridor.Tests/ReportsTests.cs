@@ -207,18 +207,52 @@ namespace Alridor.Tests
             Assert.Equal(before + (5L << 30), State.FindUser("1001").Profile.RemainTraffic.Value);
         }
 
-        [Fact]
-        public void GiftCode_LeftBeforeTheReply_DoesNotCrash()
+        // Left before the server answers, a section drops the answer: no crash, no progress left shown.
+        [Theory]
+        [InlineData("giftCode")]
+        [InlineData("message")]
+        [InlineData("notification")]
+        [InlineData("report")]
+        [InlineData("quotaWheel")]
+        [InlineData("aboutUs")]
+        public void LeftBeforeTheAnswer_DoesNotCrash(string section)
         {
             LoginAs();
-            Host.Tap("btnGiftMenu");
-            UntilShown("btnSend");
-            Host.Type("txtGiftCode", "GIFT5G");
-            Host.Tap("btnSend");
+            switch (section)
+            {
+                case "giftCode":
+                    OpenFromDrawer("m_giftCode", "btnSend");
+                    Host.Type("txtGiftCode", "GIFT5G");
+                    Host.Tap("btnSend");
+                    break;
+                case "message":
+                    OpenFromDrawer("m_messageList", "lstMessage");
+                    Host.Item("lstMessage", 0);
+                    break;
+                case "notification":
+                    OpenFromDrawer("m_notification", "listNotification");
+                    Host.Item("listNotification", 0);
+                    Host.Back();
+                    break;
+                case "report":
+                    Host.Tap("btnReportsMenu");
+                    UntilShown("txvUsageReportTwoDay");
+                    Host.Tap("txvUsageReportTwoDay");
+                    break;
+                case "quotaWheel":
+                    Host.Tap("QuotaWheelLayout");
+                    Until(() => ((Alridor.Activities.Home)Host.TopActivity).SupportFragmentManager.Fragments.Any(f => f.IsResumed && f is Alridor.Activities.QuotaWheelUsage), "the quota wheels");
+                    break;
+                case "aboutUs":
+                    OpenFromDrawer("m_aboutus", "txtComment");
+                    Host.Type("txtComment", "سرعت خوب است");
+                    Host.Tap("btnOk");
+                    break;
+            }
             Host.Back();
-            Until(() => State.GiftCodes.Single(g => g.Code == "GIFT5G").UsedBy == "1001", "the code to be used");
             Until(() => Host.Find("btnReportsMenu") != null && Host.Find("dialog_frame") == null, "the dashboard with no progress shown");
-            Host.RunFor(500);
+            Host.RunFor(1000);
+            Assert.Null(Host.Find("dialog_frame"));
             Assert.Empty(Host.Crashes);
         }
 
@@ -257,10 +291,12 @@ namespace Alridor.Tests
             LoginAs();
             OpenFromDrawer("m_notification", "listNotification");
             Host.Item("listNotification", 0);
+            // The tap does not wait for the server: the row turns read once the answer comes.
+            Assert.NotEqual(true, ((NotificationListAdapter)List(Resource.Id.listNotification))[0].Clicked);
             Until(() => Host.TopDialog != null, "the notice");
             Assert.Equal("بسته ترافیک هدیه برای شما فعال شد", Message());
+            Until(() => ((NotificationListAdapter)List(Resource.Id.listNotification))[0].Clicked == true, "the row to turn read");
             Assert.True(State.FindUser("1001").Notifications.Single(n => n.Id == 9001).Clicked);
-            Assert.True(((NotificationListAdapter)List(Resource.Id.listNotification))[0].Clicked);
         }
 
         [Fact]
