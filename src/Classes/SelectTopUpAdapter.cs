@@ -79,7 +79,9 @@ namespace Alridor.Classes
 				currentViewHolder.textGiftCaption.Typeface = MyApp.IRANSans;
 			}
 
-			// An empty ShortTitle leaves the traffic text a recycled row last showed.
+			// Cleared first, so an empty ShortTitle does not keep the traffic text a recycled row
+			// last showed.
+			currentViewHolder.textTraffic.Text = "";
 			if (!string.IsNullOrWhiteSpace(item.ShortTitle))
 			{
 				currentViewHolder.textTraffic.Text = item.ShortTitle;
@@ -87,6 +89,7 @@ namespace Alridor.Classes
 
 			currentViewHolder.textTitle.Text = item.Description;
 			currentViewHolder.imageDiscount.Visibility = ViewStates.Invisible;
+			currentViewHolder.textTime.Text = "";
 			if (item.Price != null)
 			{
 
@@ -136,6 +139,7 @@ namespace Alridor.Classes
 				}
 			}
 			else {
+				currentViewHolder.textPrice.Visibility = ViewStates.Visible;
 				currentViewHolder.textPrice.Text = "قیمت : -";
 				currentViewHolder.textDiscountPrice.Text = "قیمت با تخفیف : -";
 			}

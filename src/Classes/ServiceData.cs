@@ -165,7 +165,7 @@ namespace Alridor.Classes
                         // Two full OrderByDescending calls are chained, not ThenBy. Priority alone
                         // sets the order, and because LINQ sorting is stable, entries with equal
                         // Priority keep promotions ahead of the others.
-                        ServiceList.listBoltOn = ServiceList.listBoltOn.OrderByDescending(b => b.Price.IsPromotion).OrderByDescending(b => b.Priority).ToList();
+                        ServiceList.listBoltOn = ServiceList.listBoltOn?.OrderByDescending(b => b.Price.IsPromotion).OrderByDescending(b => b.Priority).ToList();
                         // The enable flag depends only on whether the server sent any bolt-ons,
                         // not on how many of them survived the Price filter.
                         ServiceList.setIsBoltonEnable(true);
@@ -195,7 +195,7 @@ namespace Alridor.Classes
                         // Priority, then by descending SortOrder, then by cheaper Price. For
                         // example, two non-promotion plans with Priority 1 and SortOrder 5 and 2
                         // are ordered SortOrder 5 first.
-                        ServiceList.listService = ServiceList.listService.OrderBy(b => b.Price.IsPromotion).ThenBy(b => b.Priority).ThenByDescending(b => b.SortOrder).ThenBy(b => b.Price.Price).ToList();
+                        ServiceList.listService = ServiceList.listService?.OrderBy(b => b.Price.IsPromotion).ThenBy(b => b.Priority).ThenByDescending(b => b.SortOrder).ThenBy(b => b.Price.Price).ToList();
                     }
 
                     if (ServiceList.serviceResult.TopUps != null && ServiceList.serviceResult.TopUps.Any())
@@ -218,7 +218,7 @@ namespace Alridor.Classes
 
                         // Top-ups get the same stable double sort as bolt-ons: Priority decides,
                         // and within equal Priority promotions come first.
-                        ServiceList.listTopUp = ServiceList.listTopUp.OrderByDescending(b => b.Price.IsPromotion).OrderByDescending(b => b.Priority).ToList();
+                        ServiceList.listTopUp = ServiceList.listTopUp?.OrderByDescending(b => b.Price.IsPromotion).OrderByDescending(b => b.Priority).ToList();
                     }
 
                     // AllBoltOns and AllTopUps go through the same Price and null filtering but
@@ -331,7 +331,7 @@ namespace Alridor.Classes
                         // Upgrade options use the same four-key order as listService:
                         // non-promotions first, then ascending Priority, descending SortOrder and
                         // ascending Price.
-                        ServiceList.listUpgradeService = ServiceList.listUpgradeService.OrderBy(b => b.Price.IsPromotion).ThenBy(b => b.Priority).ThenByDescending(b => b.SortOrder).ThenBy(b => b.Price.Price).ToList();
+                        ServiceList.listUpgradeService = ServiceList.listUpgradeService?.OrderBy(b => b.Price.IsPromotion).ThenBy(b => b.Priority).ThenByDescending(b => b.SortOrder).ThenBy(b => b.Price.Price).ToList();
 
                         // The credit is stored only when the response listed at least one service.
                         ServiceList.upgradeServiceCredit = upgradeServiceResult.Credit;

@@ -307,12 +307,12 @@ namespace Alridor.Classes
       if (nStart < 0)
         return retVal;
 
-      int nEnd = str.IndexOf(".png");
+      int nEnd = str.IndexOf(".png", nStart);
       if (nEnd < 0)
         return retVal;
 
       // Length is (nEnd + 4) - (nStart + 1), so the four characters of ".png" are kept; only the
-      // first "\"http" and the first ".png" are used.
+      // first "\"http" and the first ".png" after it are used.
       return str.Substring(nStart + 1, nEnd - nStart + 3);
     }
 
@@ -634,13 +634,12 @@ namespace Alridor.Classes
       List<PromotionViewModel> retval = new List<PromotionViewModel>();
       if (retval.Count() < maxPromotion)
       {
-        maxPromotion = maxPromotion - retval.Count();
         List<BoltOnViewModel> listBolton = await getBoltonList();
         if (listBolton != null && listBolton.Any())
         {
           List<BoltOnViewModel> listBoltonSelected = listBolton.Where(s => s.Price != null && s.Price.IsPromotion)
                                                                   .OrderByDescending(s => s.Priority)
-                                                                  .Take(maxPromotion)
+                                                                  .Take(maxPromotion - retval.Count())
                                                                   .ToList();
           if (listBoltonSelected != null)
           {
@@ -678,18 +677,16 @@ namespace Alridor.Classes
         }
       }
 
-      // maxPromotion has already been reduced, so the check compares against what is left: with 1
-      // bolt-on added, 1 < 4 gives maxPromotion 3; with 2 top-ups more, 3 < 3 fails and services
-      // are skipped.
+      // Each source takes what is left of maxPromotion: with 1 bolt-on added, top-ups take up to 3;
+      // with 2 top-ups more, services take the last one.
       if (retval.Count() < maxPromotion)
       {
-        maxPromotion = maxPromotion - retval.Count();
         List<TopUpViewModel> listTopUpAlltraffic = await getTopUpList();
         if (listTopUpAlltraffic != null && listTopUpAlltraffic.Any())
         {
           List<TopUpViewModel> listTopUpSelected = listTopUpAlltraffic.Where(s => s.Price != null && s.Price.IsPromotion)
                                                                        .OrderByDescending(s => s.Priority)
-                                                                       .Take(maxPromotion)
+                                                                       .Take(maxPromotion - retval.Count())
                                                                        .ToList();
           if (listTopUpSelected != null)
           {
@@ -729,13 +726,12 @@ namespace Alridor.Classes
 
       if (retval.Count() < maxPromotion)
       {
-        maxPromotion = maxPromotion - retval.Count();
         List<ServiceViewModel> listServiceModel = await getServiceList();
         if (listServiceModel != null && listServiceModel.Any())
         {
           List<ServiceViewModel> listServiceSelected = listServiceModel.Where(s => s.Price != null && s.Price.IsPromotion)
                                                                        .OrderByDescending(s => s.Priority)
-                                                                       .Take(maxPromotion)
+                                                                       .Take(maxPromotion - retval.Count())
                                                                        .ToList();
           if (listServiceSelected != null)
           {

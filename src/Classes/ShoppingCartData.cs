@@ -99,18 +99,18 @@ namespace Alridor.Classes
         }
 
         /// <summary>
-        /// Replaces the list by reference and recomputes itemsCount from scratch, ignoring any
-        /// selected top-up. Example: service held and 3 bolt-ons gives 4, even if a top-up was also
-        /// in the cart.
+        /// Replaces the list by reference and recomputes itemsCount from scratch, with the held
+        /// service and top-up. Example: service held and 3 bolt-ons gives 4, or 5 with a top-up.
         /// </summary>
         public static void setListSelectedBolton(List<BoltOnViewModel> boltons)
         {
             listSelectedBolton = boltons;
+            int held = (hasService ? 1 : 0) + (SelectedTopUp != null ? 1 : 0);
             if (boltons == null || !boltons.Any())
             {
-                if(hasService)
+                if(held > 0)
                 {
-                    itemsCount = 1;
+                    itemsCount = held;
                 }
                 else
                 {
@@ -120,16 +120,16 @@ namespace Alridor.Classes
             }
             else
             {
-                if (hasService)
+                if (held > 0)
                 {
-                    itemsCount = boltons.Count + 1;
+                    itemsCount = boltons.Count + held;
                 }
                 else
                 {
                     itemsCount = boltons.Count;
-                    // Restarts the clock on every non-empty set without a service, even when the
-                    // cart was already non-empty.
-                    timeFirstItemAdd = DateTime.Now;
+                    // Starts the clock only when the cart was empty, as adding an item does.
+                    if (timeFirstItemAdd == DateTime.MinValue)
+                        timeFirstItemAdd = DateTime.Now;
                 }
             }
         }
@@ -177,10 +177,8 @@ namespace Alridor.Classes
                 return;
             }
 
-            // Decrements the count even when no bolt-on with that Id was in the list, since Remove
-            // of a missing or null entry just returns false.
-            listSelectedBolton.Remove(listSelectedBolton.FirstOrDefault(b => b.Id == bolton.Id));
-            if(itemsCount > 0)
+            // The count drops only when a bolt-on with that Id was in the list.
+            if(listSelectedBolton.Remove(listSelectedBolton.FirstOrDefault(b => b.Id == bolton.Id)) && itemsCount > 0)
             {
                 itemsCount--;
             }
@@ -205,8 +203,7 @@ namespace Alridor.Classes
                 return;
             }
 
-            listSelectedBolton.Remove(listSelectedBolton.FirstOrDefault(b => b.Id == id));
-            if (itemsCount > 0)
+            if (listSelectedBolton.Remove(listSelectedBolton.FirstOrDefault(b => b.Id == id)) && itemsCount > 0)
             {
                 itemsCount--;
             }

@@ -84,11 +84,35 @@ namespace Alridor.Tests
             Until(() => Host.Find("textReserveContract") == null && Host.Find("textExtendAccount") != null, "reserve button hidden");
         }
 
+        // A list whose entries all lack a price stays empty, and the lists after it still fill.
+        [Theory]
+        [InlineData("BoltOns")]
+        [InlineData("Services")]
+        [InlineData("TopUps")]
+        public void ServiceData_ListWithNoPrices_LeavesTheLaterListsFilled(string list)
+        {
+            foreach (var p in (List<Alridor.Server.Product>)typeof(Alridor.Server.State).GetProperty(list).GetValue(State))
+                p.Price = null;
+            LoginAs();
+            if (list == "TopUps")
+            {
+                Host.Tap("btnServiceExtendMenu");
+                UntilScreen("سرویس ۴ مگابیت یک ماهه");
+                return;
+            }
+            Open(Enums.MenuItem.purchaseTraffic, "recyclerViewSelectTopUp");
+            UntilRows("recyclerViewSelectTopUp", 3);
+        }
+
         [Theory]
         [InlineData("1003", null)]
         [InlineData("1001", 2)]
-        public void ServiceExtension_Upgrade_OpensTheUpgradeListOrSaysHighest(string user, int? rows)
+        [InlineData("1001", null, true)]
+        public void ServiceExtension_Upgrade_OpensTheUpgradeListOrSaysHighest(string user, int? rows, bool noPrices = false)
         {
+            if (noPrices)
+                foreach (var id in State.FindUser(user).UpgradeServiceIds)
+                    State.Find(State.Services, id).Price = null;
             LoginAs(user, "pass" + user);
             Host.Tap("btnServiceExtendMenu");
             UntilShown("textUpgradeService");
@@ -98,6 +122,8 @@ namespace Alridor.Tests
             else
                 UntilRows("rvSelectService", rows.Value);
             Assert.Equal(rows != null, ServiceList.isUpgradeService);
+            if (noPrices)
+                Assert.Equal("لیست سرویسهای قابل ارتقاء موجود نیست.", ServiceList.upgradeServiceResultLastMessage);
         }
 
         [Fact]
@@ -540,6 +566,10 @@ namespace Alridor.Tests
             Assert.True(ShoppingCartData.CheckTimeOut());
             Assert.Equal(0, ShoppingCartData.GetItemsCount());
             Assert.False(ShoppingCartData.HasService() || ShoppingCartData.HasTopUp() || ShoppingCartData.HasBolton());
+            // A bolt-on list set beside a held top-up counts both.
+            ShoppingCartData.setSelectedTopUp(new TopUpViewModel { Id = 31 });
+            ShoppingCartData.setListSelectedBolton(new List<BoltOnViewModel> { new BoltOnViewModel { Id = 21 } });
+            Assert.Equal(2, ShoppingCartData.GetItemsCount());
         }
 
         [Fact]
