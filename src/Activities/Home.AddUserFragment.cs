@@ -84,10 +84,12 @@ namespace Alridor.Activities
                 {
                     var isUserPassValid = false;
                     var userId = Utility.PersianToLatinNumber(txtUserId.Text);
+                    // Kept for the finally block, as the fragment may be detached by then.
+                    var home = (Home)Activity;
 
                     try
                     {
-                        ((Home)Activity).ShowProgressDialog("");
+                        home.ShowProgressDialog("");
 
                         var phrase = Resources.GetString(Resource.String.key10);
                         var crypto = new Crypto();
@@ -140,10 +142,7 @@ namespace Alridor.Activities
                     }
                     finally
                     {
-                        if (Activity != null && !Activity.IsFinishing)
-                        {
-                            ((Home)Activity).HideProgressDialog();
-                        }
+                        home.HideProgressDialog();
                     }
 
 

@@ -206,9 +206,11 @@ namespace Alridor.Activities
                 //smsRecovery != 1 بازیابی از طریق ایمیل 
 
                 JsonValue jsonValue;
+                // Kept for the finally block, as the fragment may be detached by then.
+                var home = (Home)Activity;
                 try
                 {
-                    ((Home)Activity).ShowProgressDialog("");
+                    home.ShowProgressDialog("");
 
                     jsonValue = await service.PasswordRecovery(Resources.GetString(Resource.String.AccessToken), username, smsRecovery, email, mobile);
                 }
@@ -218,12 +220,7 @@ namespace Alridor.Activities
                 }
                 finally
                 {
-                    // Hiding the progress dialog is skipped when the activity has gone, so Home is
-                    // not cast while null.
-                    if (Activity != null && !Activity.IsFinishing)
-                    {
-                        ((Home)Activity).HideProgressDialog();
-                    }
+                    home.HideProgressDialog();
                 }
 
                 if (jsonValue == null)

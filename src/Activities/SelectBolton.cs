@@ -92,14 +92,16 @@ namespace Alridor.Activities
             ServiceList.pass = strEncryptedPassExt;
 
             List<BoltOnViewModel> listBoltOn;
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Context;
             try
             {
-                ((Home)Context).ShowProgressDialog("");
+                home.ShowProgressDialog("");
                 listBoltOn = await ServiceList.getBoltonList();
             }
             finally
             {
-                ((Home)Context)?.HideProgressDialog();
+                home.HideProgressDialog();
             }
             // The await can finish after the user has left; each check below stops work on a
             // detached or finishing fragment.

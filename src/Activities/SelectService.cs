@@ -183,11 +183,13 @@ namespace Alridor.Activities
 
             List<ServiceViewModel> listService = null;
             UserState userState = null;
+            // Kept for the finally block, as the fragment may be detached by then.
+            var home = (Home)Activity;
 
             try
             {
 
-                ((Home)Activity).ShowProgressDialog("");
+                home.ShowProgressDialog("");
                 
                 // getUpgradeServiceList is awaited only in upgrade mode; otherwise listService
                 // stays null and the next condition loads the normal list.
@@ -284,12 +286,7 @@ namespace Alridor.Activities
             finally
             {
 
-                // The dialog is hidden only while the fragment is still attached, because the
-                // Activity cast would fail otherwise.
-                if (Activity != null && !Activity.IsFinishing && View != null && View.Context != null && IsAdded)
-                {
-                    ((Home)Activity).HideProgressDialog();
-                }
+                home.HideProgressDialog();
             }
 
 

@@ -276,6 +276,8 @@ namespace Alridor.Tests
         [Theory]
         [InlineData(Enums.MenuItem.purchaseTraffic, "SelectTopUp", null)]
         [InlineData(Enums.MenuItem.festival, "FestivalFragment", "buttonTraffic")]
+        [InlineData(Enums.MenuItem.BuildYourself, "SelectService", null)]
+        [InlineData(Enums.MenuItem.purchaseEnergy, "SelectBolton", null)]
         public void LeavingBeforeTheListArrives_DoesNotCrash(Enums.MenuItem menu, string fragment, string tab)
         {
             LoginAs();

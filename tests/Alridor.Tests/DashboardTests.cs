@@ -259,6 +259,7 @@ namespace Alridor.Tests
                 Host.RunFor(1000);
                 Assert.Empty(Host.Crashes);
                 Assert.Null(Host.TopDialog);
+                Assert.Null(Host.Find("dialog_frame"));
                 return;
             }
             Until(() => Message() != null, "the answer");

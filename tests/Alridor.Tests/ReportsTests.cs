@@ -215,6 +215,7 @@ namespace Alridor.Tests
         [InlineData("report")]
         [InlineData("quotaWheel")]
         [InlineData("aboutUs")]
+        [InlineData("addUser")]
         public void LeftBeforeTheAnswer_DoesNotCrash(string section)
         {
             LoginAs();
@@ -242,6 +243,12 @@ namespace Alridor.Tests
                 case "quotaWheel":
                     Host.Tap("QuotaWheelLayout");
                     Until(() => ((Alridor.Activities.Home)Host.TopActivity).SupportFragmentManager.Fragments.Any(f => f.IsResumed && f is Alridor.Activities.QuotaWheelUsage), "the quota wheels");
+                    break;
+                case "addUser":
+                    OpenFromDrawer("m_adduser", "txtLogin");
+                    Host.Type("txtLogin", "1002");
+                    Host.Type("txtPassword", "pass1002");
+                    Host.Tap("btnOk");
                     break;
                 case "aboutUs":
                     OpenFromDrawer("m_aboutus", "txtComment");
