@@ -112,10 +112,11 @@ namespace Alridor.Activities
             {
                 foreach (var hsa in listBoltOn)
                 {
-                    // Restores the checked and denied states from the basket, since freshly fetched
-                    // items carry neither.
+                    // Restores the checked state from the basket, since freshly fetched items
+                    // carry no selection. A cached item's denial is cleared: the adapter marks
+                    // again those that a selected add-on denies.
                     hsa.Selected = ShoppingCartData.IsBoltonSelected(hsa);
-                    hsa.Denied = listBoltOn.Any(b => b.Id != hsa.Id && b.DeniedBoltOnIds != null && b.DeniedBoltOnIds.Contains(hsa.Id) && ShoppingCartData.IsBoltonSelected(b));
+                    hsa.Denied = false;
                 }
 
                 // Sorting happens after selection is restored so that index-based lookups in the
