@@ -35,6 +35,15 @@ namespace Alridor.Tests
 
         protected static void UntilShown(string id) => Until(() => Host.Find(id) != null, id);
 
+        // A screen left before its answer: the view shows with no progress left over once the answer came, and nothing crashed.
+        protected static void UntilShownWithNoProgressOrCrash(string id)
+        {
+            Until(() => Host.Find(id) != null && Host.Find("dialog_frame") == null, id + " with no progress shown");
+            Host.RunFor(1000);
+            Assert.Null(Host.Find("dialog_frame"));
+            Assert.Empty(Host.Crashes);
+        }
+
         protected static string Text(string id) => Host.Find<Android.Widget.TextView>(id).Text;
 
         // Logs in through the Login screen as a new user would and waits for the dashboard.

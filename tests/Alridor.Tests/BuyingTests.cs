@@ -289,10 +289,7 @@ namespace Alridor.Tests
                 Host.Tap(tab);
             }
             Host.Back();
-            Until(() => Host.Find("btnServiceExtendMenu") != null && Host.Find("dialog_frame") == null, "the dashboard with no progress shown");
-            Host.RunFor(1000);
-            Assert.Null(Host.Find("dialog_frame"));
-            Assert.Empty(Host.Crashes);
+            UntilShownWithNoProgressOrCrash("btnServiceExtendMenu");
         }
 
         [Fact]

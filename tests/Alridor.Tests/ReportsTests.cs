@@ -257,10 +257,7 @@ namespace Alridor.Tests
                     break;
             }
             Host.Back();
-            Until(() => Host.Find("btnReportsMenu") != null && Host.Find("dialog_frame") == null, "the dashboard with no progress shown");
-            Host.RunFor(1000);
-            Assert.Null(Host.Find("dialog_frame"));
-            Assert.Empty(Host.Crashes);
+            UntilShownWithNoProgressOrCrash("btnReportsMenu");
         }
 
         [Fact]
