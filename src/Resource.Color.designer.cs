@@ -649,6 +649,9 @@ namespace Alridor {
                         // aapt resource value: 0x7f0b0046
             public const int tooltip_background_light = 2131427398;
             
+                        // aapt resource value: 0x7f0b00d8
+            public const int main_color_blue = 2131427544;
+                        
             static Color() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

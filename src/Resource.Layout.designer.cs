@@ -5,59 +5,6 @@ namespace Alridor {
 	
 	public partial class Resource {
 		
-		public partial class Id {
-			
-			static Id() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Id() {
-			}
-		}
-		
-		public partial class Integer {
-			
-			// aapt resource value: 0x7f0a0001
-			public const int abc_config_activityDefaultDur = 2131361793;
-			
-			// aapt resource value: 0x7f0a0002
-			public const int abc_config_activityShortDur = 2131361794;
-			
-			// aapt resource value: 0x7f0a0006
-			public const int app_bar_elevation_anim_duration = 2131361798;
-			
-			// aapt resource value: 0x7f0a0007
-			public const int bottom_sheet_slide_duration = 2131361799;
-			
-			// aapt resource value: 0x7f0a0003
-			public const int cancel_button_image_alpha = 2131361795;
-			
-			// aapt resource value: 0x7f0a0004
-			public const int config_tooltipAnimTime = 2131361796;
-			
-			// aapt resource value: 0x7f0a0005
-			public const int design_snackbar_text_max_lines = 2131361797;
-			
-			// aapt resource value: 0x7f0a0000
-			public const int google_play_services_version = 2131361792;
-			
-			// aapt resource value: 0x7f0a0008
-			public const int hide_password_duration = 2131361800;
-			
-			// aapt resource value: 0x7f0a0009
-			public const int show_password_duration = 2131361801;
-			
-			// aapt resource value: 0x7f0a000a
-			public const int status_bar_notification_info_maxnum = 2131361802;
-			
-			static Integer() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Integer() {
-			}
-		}
-		
 		public partial class Layout {
 			
 			// aapt resource value: 0x7f040000
@@ -447,40 +394,104 @@ namespace Alridor {
 			// aapt resource value: 0x7f040080
 			public const int UsernameListItem = 2131034240;
 			
+			// aapt resource value: 0x7f050081
+			public const int AdvertiseFragment = 2131034241;
+			
+			// aapt resource value: 0x7f050082
+			public const int Dashboard_Message = 2131034242;
+			
+			// aapt resource value: 0x7f050083
+			public const int LayoutDataUsage = 2131034243;
+			
+			// aapt resource value: 0x7f050084
+			public const int LayoutProgressView = 2131034244;
+			
+			// aapt resource value: 0x7f050085
+			public const int NotificationDisplayLayout = 2131034245;
+			
+			// aapt resource value: 0x7f050086
+			public const int NotificationStatus = 2131034246;
+			
+			// aapt resource value: 0x7f050087
+			public const int PaymentProvidersSelect = 2131034247;
+			
+			// aapt resource value: 0x7f050088
+			public const int ReviewPurchaseBoltonsItem = 2131034248;
+			
+			// aapt resource value: 0x7f050089
+			public const int SelectBoltonFragment = 2131034249;
+			
+			// aapt resource value: 0x7f05008a
+			public const int SelectBoltonItem = 2131034250;
+			
+			// aapt resource value: 0x7f05008b
+			public const int SelectServiceFragment = 2131034251;
+			
+			// aapt resource value: 0x7f05008c
+			public const int Splash = 2131034252;
+			
+			// aapt resource value: 0x7f05008d
+			public const int UsageItem = 2131034253;
+			
+			// aapt resource value: 0x7f05008e
+			public const int aboutusdialog = 2131034254;
+			
+			// aapt resource value: 0x7f05008f
+			public const int activity_uploadfile = 2131034255;
+			
+			// aapt resource value: 0x7f050090
+			public const int adduserfragment = 2131034256;
+			
+			// aapt resource value: 0x7f050091
+			public const int captureImage = 2131034257;
+			
+			// aapt resource value: 0x7f050092
+			public const int connectpage = 2131034258;
+			
+			// aapt resource value: 0x7f050093
+			public const int daily_item = 2131034259;
+			
+			// aapt resource value: 0x7f050094
+			public const int dg_custom_dialog = 2131034260;
+			
+			// aapt resource value: 0x7f050095
+			public const int dialog_message_body = 2131034261;
+			
+			// aapt resource value: 0x7f050096
+			public const int dialog_service_filter = 2131034262;
+			
+			// aapt resource value: 0x7f050097
+			public const int festival_layout = 2131034263;
+			
+			// aapt resource value: 0x7f050098
+			public const int giftcode = 2131034264;
+			
+			// aapt resource value: 0x7f050099
+			public const int message_list_item = 2131034265;
+			
+			// aapt resource value: 0x7f05009a
+			public const int report = 2131034266;
+			
+			// aapt resource value: 0x7f05009b
+			public const int review_purchase = 2131034267;
+			
+			// aapt resource value: 0x7f05009c
+			public const int row_data_usage = 2131034268;
+			
+			// aapt resource value: 0x7f05009d
+			public const int row_user_list = 2131034269;
+			
+			// aapt resource value: 0x7f05009e
+			public const int selectTopUp = 2131034270;
+			
+			// aapt resource value: 0x7f05009f
+			public const int serviceExtension = 2131034271;
+			
 			static Layout() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Layout() {
-			}
-		}
-		
-		public partial class Menu {
-			
-			// aapt resource value: 0x7f0d0000
-			public const int main = 2131820544;
-			
-			// aapt resource value: 0x7f0d0001
-			public const int nav_menu = 2131820545;
-			
-			static Menu() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Menu() {
-			}
-		}
-		
-		public partial class Mipmap {
-			
-			// aapt resource value: 0x7f010000
-			public const int ic_launcher = 2130903040;
-			
-			static Mipmap() {
-				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-			}
-			
-			private Mipmap() {
 			}
 		}
 	}

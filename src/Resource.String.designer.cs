@@ -951,6 +951,264 @@ namespace Alridor {
 			
 			public const int toDate = 2131296463;
 			
+			public const int HomeExitMessage = 2131300096;
+			
+			public const int AccessToken = 2131296726;
+			
+			public const int ApiKey = 2131296727;
+			
+			public const int ApiKeyCheckOut = 2131296728;
+			
+			public const int ApiKeyPaymentProviders = 2131296729;
+			
+			public const int ApiMethod_GetServices = 2131296730;
+			
+			public const int ApiMethod_GetUpgradeService = 2131296731;
+			
+			public const int ApiMethod_GetUserState = 2131296732;
+			
+			public const int ApiMethod_GetUserStateForUser = 2131296733;
+			
+			public const int BaseURLClient = 2131296734;
+			
+			public const int BoltonSelectedIsDenied = 2131296735;
+			
+			public const int CE17 = 2131296736;
+			
+			public const int CE20 = 2131296737;
+			
+			public const int CM11 = 2131296738;
+			
+			public const int CM12 = 2131296739;
+			
+			public const int Commands_GetProductVersion_URL = 2131296740;
+			
+			public const int Commands_ValidateUser_URL = 2131296741;
+			
+			public const int CommonErrorMessage = 2131296742;
+			
+			public const int CrmUri = 2131296743;
+			
+			public const int CrmUri_123 = 2131296744;
+			
+			public const int CrmUri_mobile = 2131296745;
+			
+			public const int DiscountFrom = 2131296746;
+			
+			public const int DiscountUntil = 2131296747;
+			
+			public const int E23 = 2131296748;
+			
+			public const int EmptyGiftCodeMessage = 2131296749;
+			
+			public const int ErrorOnConnecting = 2131296750;
+			
+			public const int ErrorTimeOut = 2131296751;
+			
+			public const int FromColon = 2131296752;
+			
+			public const int IsgUploadCaption = 2131296753;
+			
+			public const int MessengerTrafficCaption = 2131296754;
+			
+			public const int NoDiscount = 2131296755;
+			
+			public const int NoTrafficLimit = 2131296756;
+			
+			public const int Percent = 2131296757;
+			
+			public const int PleaseSelectServiceAgain = 2131296758;
+			
+			public const int QuotaCaption = 2131296759;
+			
+			public const int ReceiptReport = 2131296760;
+			
+			public const int RemainTimeCaption = 2131296761;
+			
+			public const int RemoveUserListMessage = 2131296762;
+			
+			public const int ReserveContractUnAvailableMessage = 2131296763;
+			
+			public const int ToColon = 2131296764;
+			
+			public const int TopupSelect = 2131296765;
+			
+			public const int TopupSelectedCancell = 2131296766;
+			
+			public const int TrafficUsededsUsageCaption = 2131296767;
+			
+			public const int UAF3 = 2131296768;
+			
+			public const int UAF4 = 2131296769;
+			
+			public const int UAF5 = 2131296770;
+			
+			public const int UsageCaption = 2131296771;
+			
+			public const int ValidUpgradeServiceNotFoundMessage = 2131296772;
+			
+			public const int ValidateUser_PassParam = 2131296773;
+			
+			public const int YouAreInHignestServiceStateInThisService = 2131296774;
+			
+			public const int activeReserveContractMessage = 2131296775;
+			
+			public const int apiDomain = 2131296776;
+			
+			public const int baseAddress = 2131296777;
+			
+			public const int button_buypackage = 2131296778;
+			
+			public const int button_buypackage_select_bolton = 2131296779;
+			
+			public const int emptyEnergyListMessage = 2131296780;
+			
+			public const int emptyServiceListMessage = 2131296781;
+			
+			public const int emptyTrafficListMessage = 2131296782;
+			
+			public const int erorr_image_send = 2131296783;
+			
+			public const int erorr_in_createFileImage = 2131296784;
+			
+			public const int errGetList = 2131296785;
+			
+			public const int errNetwork = 2131296786;
+			
+			public const int errok1 = 2131296787;
+			
+			public const int errorOnOpenWebview = 2131296788;
+			
+			public const int errorOnPaymentServiceResult = 2131296789;
+			
+			public const int imageLegalAgentIdCard = 2131296790;
+			
+			public const int imageLegalAgentLetter = 2131296791;
+			
+			public const int imageLegalOfficialCopy = 2131296792;
+			
+			public const int imageLegalOther = 2131296793;
+			
+			public const int imagePersonIdCard = 2131296794;
+			
+			public const int imagePersonOther = 2131296795;
+			
+			public const int imagePersonSign = 2131296796;
+			
+			public const int image_send_successfully = 2131296797;
+			
+			public const int jaz5 = 2131296798;
+			
+			public const int jaz6 = 2131296799;
+			
+			public const int jaz7 = 2131296800;
+			
+			public const int jaz8 = 2131296801;
+			
+			public const int jaz9 = 2131296802;
+			
+			public const int kUserUsageReportByDurationFunctionKey = 2131296803;
+			
+			public const int kUserUsageReportFunctionKey = 2131296804;
+			
+			public const int key10 = 2131296805;
+			
+			public const int lblExclusiveApp = 2131296806;
+			
+			public const int lblNewVersionAvailable = 2131296807;
+			
+			public const int lblPingHostName = 2131296808;
+			
+			public const int lblUnknownError = 2131296809;
+			
+			public const int lblWibsiteRootLink = 2131296810;
+			
+			public const int loaoding = 2131296811;
+			
+			public const int menu_item_message = 2131296812;
+			
+			public const int msg106 = 2131296813;
+			
+			public const int msg107 = 2131296814;
+			
+			public const int msg81 = 2131296815;
+			
+			public const int msg82 = 2131296816;
+			
+			public const int msg83 = 2131296817;
+			
+			public const int msg99 = 2131296818;
+			
+			public const int msgDataUsage = 2131296819;
+			
+			public const int msgDataUsageCheck = 2131296820;
+			
+			public const int msgDataUsageCheckDateMonth1 = 2131296821;
+			
+			public const int msgDataUsageCheckDateMonth2 = 2131296822;
+			
+			public const int msgDataUsageDateToFuture = 2131296823;
+			
+			public const int msgDataUsageEmptyList = 2131296824;
+			
+			public const int msgIncompleteLogin = 2131296825;
+			
+			public const int msgWrongUPLogin = 2131296826;
+			
+			public const int notifications = 2131296827;
+			
+			public const int parsbazarurl = 2131296828;
+			
+			public const int reallyActiveReserveContractMessage = 2131296829;
+			
+			public const int select_image = 2131296830;
+			
+			public const int serviceNotAvailable = 2131296831;
+			
+			public const int servicesReasonNoInternet = 2131296832;
+			
+			public const int strErrorNotAcceptedHighSpeedRule = 2131296833;
+			
+			public const int strErrorNotAcceptedRule = 2131296834;
+			
+			public const int strMessageLoginVodTest = 2131296835;
+			
+			public const int str_Create_Shopping_Basket = 2131296836;
+			
+			public const int str_Create_Upgrade_Shopping_Basket = 2131296837;
+			
+			public const int str_register_vod = 2131296838;
+			
+			public const int str_rules_fast_service = 2131296839;
+			
+			public const int str_servic_aggrement_url = 2131296840;
+			
+			public const int successfulCancelCurrentActiveContract = 2131296841;
+			
+			public const int telegramcontacturl = 2131296842;
+			
+			public const int timeOut = 2131296843;
+			
+			public const int unsuccessfulCancelCurrentActiveContract = 2131296844;
+			
+			public const int upgradeTimeOut = 2131296845;
+			
+			public const int urlActionGetLastVersion = 2131296846;
+			
+			public const int urlActionSaveMessage = 2131296847;
+			
+			public const int urlActionUserIsValid = 2131296848;
+			
+			public const int urlActionUserIsValid2 = 2131296849;
+			
+			public const int urlGetAlriDorServices = 2131296850;
+			
+			public const int urlGetMessage = 2131296851;
+			
+			public const int urlPaymentResult = 2131296852;
+			
+			public const int whatsappcontaclurl = 2131296853;
+			
 			static String() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -2057,6 +2057,635 @@ namespace Alridor {
 			public const int wrap = 2131558497;
 			
 			public const int wrap_content = 2131558453;
+			
+			public const int m_home = 2131562240;
+			
+			public const int m_purchaseService = 2131562241;
+			
+			public const int m_purchaseTraffic = 2131562242;
+			
+			public const int m_report = 2131562243;
+			
+			public const int m_buildYourself = 2131562244;
+			
+			public const int m_messageList = 2131562245;
+			
+			public const int m_giftCode = 2131562246;
+			
+			public const int m_uploadfile = 2131562247;
+			
+			public const int m_notification = 2131562248;
+			
+			public const int m_aboutus = 2131562249;
+			
+			public const int m_exit = 2131562250;
+			
+			public const int m_purchaseEnergy = 2131562251;
+			
+			public const int m_reportFinancial = 2131562252;
+			
+			public const int m_serviceActiveReserve = 2131562253;
+			
+			public const int m_festival = 2131562254;
+			
+			public const int m_serviceUpgrade = 2131562255;
+			
+			public const int m_reviewPurchase = 2131562256;
+			
+			public const int m_adduser = 2131562257;
+			
+			public const int m_forget_password = 2131562258;
+			
+			public const int ADmarquee_image = 2131559424;
+			
+			public const int AdvertiseViewPager = 2131559425;
+			
+			public const int CardView = 2131559426;
+			
+			public const int CustomerName = 2131559427;
+			
+			public const int EnergyMenu = 2131559428;
+			
+			public const int FestivalMenu = 2131559429;
+			
+			public const int FromDay = 2131559430;
+			
+			public const int FromMonth = 2131559431;
+			
+			public const int FromYear = 2131559432;
+			
+			public const int GiftMenu = 2131559433;
+			
+			public const int ImageViewReadingStatus = 2131559434;
+			
+			public const int IsgFreeTraffic_Unit = 2131559435;
+			
+			public const int IsgFreeTraffic_value = 2131559436;
+			
+			public const int ProfileName = 2131559437;
+			
+			public const int QuotaTrafficWheelLayout = 2131559438;
+			
+			public const int QuotaTrafficWheelLayoutForOpenQoutaTypes = 2131559439;
+			
+			public const int QuotaWheelLayout = 2131559440;
+			
+			public const int Remain_Usage_layout = 2131559441;
+			
+			public const int Remain_Usage_value = 2131559442;
+			
+			public const int Remain_Usage_value_Unit = 2131559443;
+			
+			public const int ReportsMenu = 2131559444;
+			
+			public const int ReservedContracrMenu = 2131559445;
+			
+			public const int ServiceExtendMenu = 2131559446;
+			
+			public const int ToDay = 2131559447;
+			
+			public const int ToMonth = 2131559448;
+			
+			public const int ToYear = 2131559449;
+			
+			public const int Total_Usage_Unit = 2131559450;
+			
+			public const int Total_Usage_value = 2131559451;
+			
+			public const int TrafficMenu = 2131559452;
+			
+			public const int UpgradeSpeedMenu = 2131559453;
+			
+			public const int UsageProgressBar = 2131559454;
+			
+			public const int Usage_Unit = 2131559455;
+			
+			public const int Usage_value = 2131559456;
+			
+			public const int bankProviderGrid = 2131559457;
+			
+			public const int btnAccetpHighSpeedRules = 2131559458;
+			
+			public const int btnAccetpRules = 2131559459;
+			
+			public const int btnApply = 2131559460;
+			
+			public const int btnBack = 2131559461;
+			
+			public const int btnClose = 2131559462;
+			
+			public const int btnEditEmail = 2131559463;
+			
+			public const int btnEnergyMenu = 2131559464;
+			
+			public const int btnFestivalMenu = 2131559465;
+			
+			public const int btnFilterService = 2131559466;
+			
+			public const int btnGiftMenu = 2131559467;
+			
+			public const int btnRefreshReport = 2131559468;
+			
+			public const int btnReportsMenu = 2131559469;
+			
+			public const int btnReservedContracrMenu = 2131559470;
+			
+			public const int btnRetryPayment = 2131559471;
+			
+			public const int btnSend = 2131559472;
+			
+			public const int btnServiceExtendMenu = 2131559473;
+			
+			public const int btnShowDiagram = 2131559474;
+			
+			public const int btnTrafficMenu = 2131559475;
+			
+			public const int btnUpgradeSpeedMenu = 2131559476;
+			
+			public const int btnUsageDetail = 2131559477;
+			
+			public const int btnlogin = 2131559478;
+			
+			public const int buttonCancel = 2131559479;
+			
+			public const int buttonEnergy = 2131559480;
+			
+			public const int buttonOk = 2131559481;
+			
+			public const int buttonService = 2131559482;
+			
+			public const int buttonTakePicture = 2131559483;
+			
+			public const int buttonTraffic = 2131559484;
+			
+			public const int buttonUpload = 2131559485;
+			
+			public const int conTopUpDetailBox = 2131559486;
+			
+			public const int energyText = 2131559487;
+			
+			public const int hdnExpiredDateLayout = 2131559488;
+			
+			public const int imageView1 = 2131559489;
+			
+			public const int imageViewDiscount = 2131559490;
+			
+			public const int image_logo = 2131559491;
+			
+			public const int imgBanner = 2131559492;
+			
+			public const int imgCurrentIsgUser = 2131559493;
+			
+			public const int imgDeleteIsgUser = 2131559494;
+			
+			public const int imgbtnPaymentReportLast = 2131559495;
+			
+			public const int imgbtnPaymentReportLastFive = 2131559496;
+			
+			public const int imgbtnPaymentReportLastTen = 2131559497;
+			
+			public const int imgbtnQuotaWheelUsage = 2131559498;
+			
+			public const int imgbtnUsageReportSelectDay = 2131559499;
+			
+			public const int imgbtnUsageReportSevenDay = 2131559500;
+			
+			public const int imgbtnUsageReportTwoDay = 2131559501;
+			
+			public const int layoutServiceTitle = 2131559502;
+			
+			public const int lblBuyService = 2131559503;
+			
+			public const int lblCheck = 2131559504;
+			
+			public const int lblForgetPassword = 2131559505;
+			
+			public const int lblFreeTraffic = 2131559506;
+			
+			public const int lblFreeTrafficUsage = 2131559507;
+			
+			public const int lblFullName = 2131559508;
+			
+			public const int lblGigabyte = 2131559509;
+			
+			public const int lblMonth = 2131559510;
+			
+			public const int lblNoDataFound = 2131559511;
+			
+			public const int lblPrize = 2131559512;
+			
+			public const int lblSpeed = 2131559513;
+			
+			public const int lblTo = 2131559514;
+			
+			public const int lblTo2 = 2131559515;
+			
+			public const int lblToman = 2131559516;
+			
+			public const int lblUnlimitedUsage = 2131559517;
+			
+			public const int lblUsageRemain = 2131559518;
+			
+			public const int lbl_login_title = 2131559519;
+			
+			public const int linearLateryGiftCaption = 2131559520;
+			
+			public const int linearLayoutText = 2131559521;
+			
+			public const int linearLayout_loading = 2131559522;
+			
+			public const int linearReviewPurchaseBills = 2131559523;
+			
+			public const int listNotification = 2131559524;
+			
+			public const int listView1 = 2131559525;
+			
+			public const int llDataUsageFree = 2131559526;
+			
+			public const int llIsgUser = 2131559527;
+			
+			public const int llPaymentDetail = 2131559528;
+			
+			public const int llPaymentResult = 2131559529;
+			
+			public const int ll_updated_content = 2131559530;
+			
+			public const int lnlyBazar = 2131559531;
+			
+			public const int lnlyCall = 2131559532;
+			
+			public const int lnlyContainer = 2131559533;
+			
+			public const int lnlyTelegram = 2131559534;
+			
+			public const int lnlyWhatsapp = 2131559535;
+			
+			public const int lstBoltOn = 2131559536;
+			
+			public const int lstMessage = 2131559537;
+			
+			public const int lstNotification = 2131559538;
+			
+			public const int lstService = 2131559539;
+			
+			public const int lstTraffic = 2131559540;
+			
+			public const int ltrlayout = 2131559541;
+			
+			public const int mainFrameLayout = 2131559542;
+			
+			public const int panelLegalAgentIdCard = 2131559543;
+			
+			public const int panelLegalAgentLetter = 2131559544;
+			
+			public const int panelLegalOfficialCopy = 2131559545;
+			
+			public const int panelLegalOther = 2131559546;
+			
+			public const int panelPersonIdCard = 2131559547;
+			
+			public const int panelPersonOther = 2131559548;
+			
+			public const int panelPersonSign = 2131559549;
+			
+			public const int panelPrivacyPolicyRequirementsLegal = 2131559550;
+			
+			public const int panelRegRequirementsPerson = 2131559551;
+			
+			public const int pass = 2131559552;
+			
+			public const int passwordCover = 2131559553;
+			
+			public const int prgUsageData = 2131559554;
+			
+			public const int prgUsageDays = 2131559555;
+			
+			public const int progressBarRoundDater = 2131559556;
+			
+			public const int progressBarRoundTraffic = 2131559557;
+			
+			public const int quotaWheelGrid = 2131559558;
+			
+			public const int rvSelectBoltonForBuy = 2131559559;
+			
+			public const int rvSelectService = 2131559560;
+			
+			public const int serviceText = 2131559561;
+			
+			public const int submitText = 2131559562;
+			
+			public const int textCloseAccount = 2131559563;
+			
+			public const int textCurrnetServiceDuration = 2131559564;
+			
+			public const int textCurrnetServiceDurationLabel = 2131559565;
+			
+			public const int textCurrnetServicePrice = 2131559566;
+			
+			public const int textCurrnetServicePriceLabel = 2131559567;
+			
+			public const int textCurrnetServiceSpeed = 2131559568;
+			
+			public const int textCurrnetServiceSpeedLabel = 2131559569;
+			
+			public const int textCurrnetServiceTitle = 2131559570;
+			
+			public const int textCurrnetServiceTitleLabel = 2131559571;
+			
+			public const int textCurrnetServiceTraffic = 2131559572;
+			
+			public const int textCurrnetServiceTrafficLabel = 2131559573;
+			
+			public const int textExtendAccount = 2131559574;
+			
+			public const int textReserveContract = 2131559575;
+			
+			public const int textSelectTopUpClick = 2131559576;
+			
+			public const int textServiceExtendTitle = 2131559577;
+			
+			public const int textShowImageTitle = 2131559578;
+			
+			public const int textShowServiceTitle = 2131559579;
+			
+			public const int textUpgradeService = 2131559580;
+			
+			public const int textView1 = 2131559581;
+			
+			public const int textView119 = 2131559582;
+			
+			public const int textView17 = 2131559583;
+			
+			public const int textView2 = 2131559584;
+			
+			public const int textView24 = 2131559585;
+			
+			public const int textView3 = 2131559586;
+			
+			public const int textViewDateExpireInside = 2131559587;
+			
+			public const int textViewDiscountPrice = 2131559588;
+			
+			public const int textViewGiftCaption = 2131559589;
+			
+			public const int textViewMessage = 2131559590;
+			
+			public const int textViewShortTitle = 2131559591;
+			
+			public const int textViewTitle = 2131559592;
+			
+			public const int text_account_credit = 2131559593;
+			
+			public const int toolbar_title = 2131559594;
+			
+			public const int toolbarlayout_Toolbar = 2131559595;
+			
+			public const int topupimageX = 2131559596;
+			
+			public const int totalText = 2131559597;
+			
+			public const int trafficText = 2131559598;
+			
+			public const int tvNoResult = 2131559599;
+			
+			public const int tvPayment = 2131559600;
+			
+			public const int tvPop = 2131559601;
+			
+			public const int tvTitle = 2131559602;
+			
+			public const int txt1585 = 2131559603;
+			
+			public const int txtCall = 2131559604;
+			
+			public const int txtCaptionFactorCode = 2131559605;
+			
+			public const int txtCaptionFactorDate = 2131559606;
+			
+			public const int txtDateRef = 2131559607;
+			
+			public const int txtDebit = 2131559608;
+			
+			public const int txtDebitCaption = 2131559609;
+			
+			public const int txtDiscountData = 2131559610;
+			
+			public const int txtDiscountTitle = 2131559611;
+			
+			public const int txtExpiredDateParsentage = 2131559612;
+			
+			public const int txtExpiredDatePennding = 2131559613;
+			
+			public const int txtExpiredDateTitle = 2131559614;
+			
+			public const int txtExpiredDayTime = 2131559615;
+			
+			public const int txtExtraUsage = 2131559616;
+			
+			public const int txtFactorCode = 2131559617;
+			
+			public const int txtFactorDate = 2131559618;
+			
+			public const int txtFactorInfoTitle = 2131559619;
+			
+			public const int txtFaq = 2131559620;
+			
+			public const int txtGetUserIsgFullName = 2131559621;
+			
+			public const int txtGetUserIsgLoginName = 2131559622;
+			
+			public const int txtHeader = 2131559623;
+			
+			public const int txtHeaderOld = 2131559624;
+			
+			public const int txtIDCopy = 2131559625;
+			
+			public const int txtInsta = 2131559626;
+			
+			public const int txtIsgUploadCaption = 2131559627;
+			
+			public const int txtLogin = 2131559628;
+			
+			public const int txtLoginTip = 2131559629;
+			
+			public const int txtMessage = 2131559630;
+			
+			public const int txtMessangerTraffic = 2131559631;
+			
+			public const int txtMessangerTrafficCaption = 2131559632;
+			
+			public const int txtMyAccountInfoData = 2131559633;
+			
+			public const int txtMyAccountInfoTitle = 2131559634;
+			
+			public const int txtNoBoltonSelected = 2131559635;
+			
+			public const int txtNoReviewPurchaseMsg = 2131559636;
+			
+			public const int txtNoSelectedServiceMsg = 2131559637;
+			
+			public const int txtNominalIDCopy = 2131559638;
+			
+			public const int txtNominalLetter = 2131559639;
+			
+			public const int txtOfficialNewspaperCopy = 2131559640;
+			
+			public const int txtOrderDate = 2131559641;
+			
+			public const int txtOther = 2131559642;
+			
+			public const int txtOtherDocsOfAlridorActivation = 2131559643;
+			
+			public const int txtPassLayout = 2131559644;
+			
+			public const int txtPaymentResult = 2131559645;
+			
+			public const int txtPrice = 2131559646;
+			
+			public const int txtPriceData = 2131559647;
+			
+			public const int txtPriceTitle = 2131559648;
+			
+			public const int txtPriceUnit = 2131559649;
+			
+			public const int txtPrivacyPolicyAlridor = 2131559650;
+			
+			public const int txtProgress = 2131559651;
+			
+			public const int txtQuotaTrafficWheelRemainData = 2131559652;
+			
+			public const int txtQuotaTrafficWheelRemainWeek = 2131559653;
+			
+			public const int txtQuotaTrafficWheelRemainWeekForOpenQoutaTypes = 2131559654;
+			
+			public const int txtQuotaTrafficWheelTitle = 2131559655;
+			
+			public const int txtRequirementPerson = 2131559656;
+			
+			public const int txtServiceDurationData = 2131559657;
+			
+			public const int txtServiceDurationTitle = 2131559658;
+			
+			public const int txtServicePriceData = 2131559659;
+			
+			public const int txtServicePriceTitle = 2131559660;
+			
+			public const int txtServiceSpeedData = 2131559661;
+			
+			public const int txtServiceSpeedTitle = 2131559662;
+			
+			public const int txtServiceTitle = 2131559663;
+			
+			public const int txtServiceTrafficData = 2131559664;
+			
+			public const int txtServiceTrafficTitle = 2131559665;
+			
+			public const int txtSessionTimeCaption = 2131559666;
+			
+			public const int txtSignature = 2131559667;
+			
+			public const int txtStartTimeCaption = 2131559668;
+			
+			public const int txtStopTimeCaption = 2131559669;
+			
+			public const int txtSubmitComment = 2131559670;
+			
+			public const int txtTelegram = 2131559671;
+			
+			public const int txtTotalConsume = 2131559672;
+			
+			public const int txtTotalConsumeCaption = 2131559673;
+			
+			public const int txtTotalFree = 2131559674;
+			
+			public const int txtTotalPriceAfterVatInfoData = 2131559675;
+			
+			public const int txtTotalPriceAfterVatInfoTitle = 2131559676;
+			
+			public const int txtTotalPriceData = 2131559677;
+			
+			public const int txtTotalPriceTitle = 2131559678;
+			
+			public const int txtTotalUsed = 2131559679;
+			
+			public const int txtTotalUsedCaption = 2131559680;
+			
+			public const int txtTotalUserName = 2131559681;
+			
+			public const int txtTryAgain = 2131559682;
+			
+			public const int txtUnitPrice = 2131559683;
+			
+			public const int txtUpgradeCredit = 2131559684;
+			
+			public const int txtUpgradeCreditCaption = 2131559685;
+			
+			public const int txtUsageData1 = 2131559686;
+			
+			public const int txtUsageData2 = 2131559687;
+			
+			public const int txtUsageData3 = 2131559688;
+			
+			public const int txtUsageDataTxt = 2131559689;
+			
+			public const int txtUsageTitle = 2131559690;
+			
+			public const int txtUsername = 2131559691;
+			
+			public const int txtVatInfoData = 2131559692;
+			
+			public const int txtVatInfoTitle = 2131559693;
+			
+			public const int txtVersion = 2131559694;
+			
+			public const int txtWhatsapp = 2131559695;
+			
+			public const int txvPaymentReportLast = 2131559696;
+			
+			public const int txvPaymentReportLastFive = 2131559697;
+			
+			public const int txvPaymentReportLastTen = 2131559698;
+			
+			public const int txvPaymentReportTitle = 2131559699;
+			
+			public const int txvQuotaWheelUsage = 2131559700;
+			
+			public const int txvUsageReportSelectDay = 2131559701;
+			
+			public const int txvUsageReportSevenDay = 2131559702;
+			
+			public const int txvUsageReportTitle = 2131559703;
+			
+			public const int txvUsageReportTwoDay = 2131559704;
+			
+			public const int userDashSwipeRefresh = 2131559705;
+			
+			public const int userInfoTitle = 2131559706;
+			
+			public const int userListLayout = 2131559707;
+			
+			public const int userid = 2131559708;
+			
+			public const int value100 = 2131559709;
+			
+			public const int value25 = 2131559710;
+			
+			public const int value50 = 2131559711;
+			
+			public const int value75 = 2131559712;
+			
+			public const int viewContentDate = 2131559713;
+			
+			public const int viewContentTitle = 2131559714;
+			
+			public const int wv = 2131559715;
+			
+			static Id() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Id() {
+			}
 		}
 	}
 }

@@ -909,29 +909,67 @@ namespace Alridor {
             
             public const int YellowRoundTopupBody = 2130837946;
             
+            public const int BackW = 2130837955;
+            
+            public const int background_gray = 2130837956;
+            
+            public const int background_white = 2130837957;
+            
+            public const int bankAsanPardokht_logo = 2130837958;
+            
+            public const int bankKhavarMianeh_logo = 2130837959;
+            
+            public const int bankSaderat_logo = 2130837960;
+            
+            public const int bankSamanP_logo = 2130837961;
+            
+            public const int bankSina_logo = 2130837962;
+            
+            public const int bankTejoratP_logo = 2130837963;
+            
+            public const int bankeghtesadnovin_logo = 2130837964;
+            
+            public const int bankmelat_logo = 2130837965;
+            
+            public const int bankmelli_logo = 2130837966;
+            
+            public const int bankpasargad_logo = 2130837967;
+            
+            public const int banksepah_logo = 2130837968;
+            
+            public const int btn_blue = 2130837969;
+            
+            public const int btn_gray = 2130837970;
+            
+            public const int field_bg = 2130837971;
+            
+            public const int field_bg_empty = 2130837972;
+            
+            public const int ic_bolton_background2 = 2130837973;
+            
+            public const int ic_bolton_background2_select = 2130837974;
+            
+            public const int ic_icon_GB = 2130837975;
+            
+            public const int ic_icon_GB_inselect_bolton = 2130837976;
+            
+            public const int ic_stat_notify = 2130837977;
+            
+            public const int onlinepayment_logo = 2130837978;
+            
+            public const int parsianbank_logo = 2130837979;
+            
+            public const int readmessage20 = 2130837980;
+            
+            public const int select_bolton_layout_body = 2130837981;
+            
+            public const int select_bolton_layout_body_select = 2130837982;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
             
             private Drawable() {
-            }
-        }
-        
-        public partial class Font {
-            
-            public const int FontLicense = 2130968576;
-            
-            public const int IRANSansMobile = 2130968577;
-            
-            public const int IRANSansMobile_Bold = 2130968578;
-            
-            public const int IRANSansMobile_Light = 2130968579;
-            
-            static Font() {
-                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
-            }
-            
-            private Font() {
             }
         }
     }

@@ -1096,6 +1096,9 @@ namespace Alridor
 			// aapt resource value: 0x7f0d0063
 			public const int tooltip_y_offset_touch = 2131492963;
 			
+			// aapt resource value: 0x7f0c016a
+			public const int button_corner_radius = 2131493226;
+			
 			static Dimension()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
