@@ -7,10 +7,10 @@ namespace Alridor {
 		
 		public partial class Menu {
 			
-			// aapt resource value: 0x7f0d0000
+			// aapt resource value: 0x7f110000
 			public const int main = 2131820544;
 			
-			// aapt resource value: 0x7f0d0001
+			// aapt resource value: 0x7f110001
 			public const int nav_menu = 2131820545;
 			
 			// aapt resource value: 0x7f110f00

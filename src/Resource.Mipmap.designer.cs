@@ -7,7 +7,7 @@ namespace Alridor {
 		
 		public partial class Mipmap {
 			
-			// aapt resource value: 0x7f010000
+			// aapt resource value: 0x7f030000
 			public const int ic_launcher = 2130903040;
 			
 			static Mipmap() {
