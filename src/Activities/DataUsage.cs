@@ -56,9 +56,9 @@ namespace Alridor.Activities
         {
             base.OnCreate(savedInstanceState);
         }
-        public override View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var rootView = p0.Inflate(Resource.Layout.LayoutDataUsage, p1, false);           
+            var rootView = inflater.Inflate(Resource.Layout.LayoutDataUsage, container, false);           
             if (Activity != null && !Activity.IsFinishing)
             {
                 var btnRefreshReport = rootView.FindViewById<TextView>(Resource.Id.btnRefreshReport);

@@ -45,11 +45,11 @@ namespace Alridor.Activities
         /// Marks item 5 in the Home menu before the activity check below, so this fails if the
         /// fragment is not hosted by Home.
         /// </summary>
-        public override View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             ((Home)Activity).SetSelectedMenuItem(5);
 
-            View view = p0.Inflate(Resource.Layout.Dashboard_Message, p1, false);
+            View view = inflater.Inflate(Resource.Layout.Dashboard_Message, container, false);
 
             if (Activity != null && !Activity.IsFinishing)
             {

@@ -63,10 +63,10 @@ namespace Alridor.Activities
         }
 
 
-        public override View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             //1 : Assign your View from Layout to variable
-            View view = p0.Inflate(Resource.Layout.PaymentProvidersSelect, p1, false);
+            View view = inflater.Inflate(Resource.Layout.PaymentProvidersSelect, container, false);
             if (Activity != null && !Activity.IsFinishing)
             {
                 TextView tvPop = view.FindViewById<TextView>(Resource.Id.tvPop);

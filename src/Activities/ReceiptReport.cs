@@ -60,9 +60,9 @@ namespace Alridor.Activities
         /// Both content panels start hidden. Only a successful response makes the list panel
         /// visible, so a failed request leaves an empty page behind the error alert.
         /// </summary>
-        public override Android.Views.View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+        public override Android.Views.View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View view = p0.Inflate(Resource.Layout.ReceiptReport, p1, false);
+            View view = inflater.Inflate(Resource.Layout.ReceiptReport, container, false);
 
             if (Activity != null && !Activity.IsFinishing)
             {

@@ -52,9 +52,9 @@ namespace Alridor.Activities
         /// Views are wired only while the host activity is alive. When it is finishing, the
         /// inflated layout is returned with no fonts or click handlers attached.
         /// </summary>
-        public override View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+        public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            View v = p0.Inflate(Resource.Layout.report, p1, false);
+            View v = inflater.Inflate(Resource.Layout.report, container, false);
             if (Activity != null && !Activity.IsFinishing)
             {
                 //IRANSans

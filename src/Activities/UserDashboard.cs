@@ -38,9 +38,9 @@ namespace Alridor.Activities
 		private UserState userState;
 		private CustomDialog dialog;
 		bool userListSpinnerTouch = true;
-		public override View OnCreateView(LayoutInflater p0, ViewGroup p1, Bundle p2)
+		public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
 		{
-			View rootView = p0.Inflate(Resource.Layout.UserDashboard, p1, false);
+			View rootView = inflater.Inflate(Resource.Layout.UserDashboard, container, false);
 
 			Utility util = new Utility();
 			int selecteditem = util.RetrieveFromSharedPrefInt("UserDashboardSelectedMenu", 0);
