@@ -347,7 +347,7 @@ namespace Alridor.Activities
                     layoutUsageDetail.Visibility = ViewStates.Visible;
                 };
 
-                ((Home)Activity).selectedMenu = 3;
+                ((Home)Activity).selectedMenu = (int)Enums.MenuItem.Report;
             }
             return rootView;
         }

@@ -119,7 +119,7 @@ namespace Alridor.Activities
                     txtActivateGiftCodeResponse.Visibility = ViewStates.Visible;
                 };
 
-                ((Home)Activity).selectedMenu = 6;
+                ((Home)Activity).selectedMenu = (int)Enums.MenuItem.giftCode;
             }
 
             return rootView;

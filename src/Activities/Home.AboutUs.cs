@@ -31,7 +31,7 @@ namespace Alridor.Activities
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            ((Home)Activity).SetSelectedMenuItem(9);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.aboutus);
             var rootView = inflater.Inflate(Resource.Layout.aboutusdialog, container, false);
             if (Activity != null && !Activity.IsFinishing)
             {

@@ -169,7 +169,7 @@ namespace Alridor.Activities
 
             txtFaq.Click += new EventHandler((a, b) =>
             {
-                ((Home)Activity).SelectItem(18);
+                ((Home)Activity).SelectItem((int)Enums.MenuItem.recoveryPassword);
             });
 
             return rootView;

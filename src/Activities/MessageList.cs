@@ -42,12 +42,12 @@ namespace Alridor.Activities
         }
 
         /// <summary>
-        /// Marks item 5 in the Home menu before the activity check below, so this fails if the
+        /// Marks the message list item in the Home menu before the activity check below, so this fails if the
         /// fragment is not hosted by Home.
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            ((Home)Activity).SetSelectedMenuItem(5);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.messageList);
 
             View view = inflater.Inflate(Resource.Layout.Dashboard_Message, container, false);
 

@@ -48,12 +48,12 @@ namespace Alridor.Activities
         }
 
         /// <summary>
-        /// Marks menu item 8 on the Home activity before inflating, so the menu shows this screen
+        /// Marks the notification menu item on the Home activity before inflating, so the menu shows this screen
         /// as selected.
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            ((Home)Activity).SetSelectedMenuItem(8);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.notification);
             //1 : Assign your View from Layout to variable
             var view = inflater.Inflate(Resource.Layout.NotificationStatus, container, false);
 

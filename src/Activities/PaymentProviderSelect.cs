@@ -476,8 +476,8 @@ namespace Alridor.Activities
                 {
                     ((Home)this.Activity).SupportFragmentManager.PopBackStack("UserDashboard", (int)PopBackStackFlags.Inclusive);
                 }
-                ((Home)Activity).selectedMenu = 0;
-                ((Home)Activity).SelectItem(0);
+                ((Home)Activity).selectedMenu = (int)Enums.MenuItem.home;
+                ((Home)Activity).SelectItem((int)Enums.MenuItem.home);
                 return;
             }
 

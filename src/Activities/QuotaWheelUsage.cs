@@ -88,15 +88,15 @@ namespace Alridor.Activities
             {
                 sandVine = US.SandvineEnable;
                 QuotaWheel[] QW;
-                // Sandvine users get type 2 wheels and everyone else type 1. Other types are never
-                // shown.
+                // Sandvine users get Sandvine wheels and everyone else Radius wheels. Other types are
+                // never shown.
                 if (US.SandvineEnable)
                 {
-                    QW = US.QuotaWheels.Where(q => q.QuotaWheelType == 2).ToArray();
+                    QW = US.QuotaWheels.Where(q => q.QuotaWheelType == (int)Enums.TypeQuotaWheelType.SandvineQuotaWheel).ToArray();
                 }
                 else
                 {
-                    QW = US.QuotaWheels.Where(q => q.QuotaWheelType == 1).ToArray();
+                    QW = US.QuotaWheels.Where(q => q.QuotaWheelType == (int)Enums.TypeQuotaWheelType.RadiusQuotaWheel).ToArray();
                 }
 
                 qWheelAdapter = new QuotaWheelUsageAdapter(Activity, QW, sandVine);

@@ -104,7 +104,7 @@ namespace Alridor.Activities
                 #endregion
                 Activity.Title = Resources.GetString(Resource.String.ReceiptReport);
 
-                ((Home)Activity).selectedMenu = 3;
+                ((Home)Activity).selectedMenu = (int)Enums.MenuItem.Report;
             }
             return view;
         }

@@ -224,7 +224,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("DataUsage").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
 
         private async Task ReportSevenDayAsync()
@@ -257,7 +257,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("DataUsage").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
 
         private async Task ReportSelectedDateAsync()
@@ -290,7 +290,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("DataUsage").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
 
         private async Task reportLastAsync()
@@ -330,7 +330,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("ReceiptReport").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
 
         private async Task reportLastFiveAsync()
@@ -363,7 +363,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("ReceiptReport").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
 
         private async Task reportLastTenAsync()
@@ -396,7 +396,7 @@ namespace Alridor.Activities
                 fragment.Arguments = args;
                 ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.container, fragment).AddToBackStack("ReceiptReport").Commit();
             }
-            ((Home)Activity).SetSelectedMenuItem(3);
+            ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.Report);
         }
     }
 }

@@ -52,7 +52,7 @@ namespace Alridor.Activities
                     if (!this.IsResumed || IsRemoving) { return; }
                     if (!ShoppingCartData.HasTopUp())
                     {
-                        (Context as Home).SetSelectedMenuItem(4);
+                        (Context as Home).SetSelectedMenuItem((int)Enums.MenuItem.BuildYourself);
                     }
                     // PopBackStackImmediate with flag 0 pops down to the named entry and keeps
                     // that entry, so a review screen already on the stack is reused instead of

@@ -70,9 +70,9 @@ namespace Alridor.Activities
                 {
                     ServiceList.isUpgradeService = false;
                     if (!this.IsResumed || IsRemoving) { return; }
-                    (Context as Home).SetToolbarBottomBackground(4);
+                    (Context as Home).SetToolbarBottomBackground((int)Enums.MenuItem.BuildYourself);
                     (Context as Home).navigationView.SetCheckedItem(4);
-                    (Context as Home).SetSelectedMenuItem(4);
+                    (Context as Home).SetSelectedMenuItem((int)Enums.MenuItem.BuildYourself);
                     // A SelectService entry already on the back stack is reused. Otherwise a new
                     // one is pushed under that name.
                     bool popResult = (Context as Home).SupportFragmentManager.PopBackStackImmediate("SelectService", 0);
@@ -97,9 +97,9 @@ namespace Alridor.Activities
                     {
                         (Context as Home).AddServiceToBasket(serviceCurrent);
                     }
-                    (Context as Home).SetToolbarBottomBackground(4);
+                    (Context as Home).SetToolbarBottomBackground((int)Enums.MenuItem.BuildYourself);
                     (Context as Home).navigationView.SetCheckedItem(4);
-                    (Context as Home).SetSelectedMenuItem(4);
+                    (Context as Home).SetSelectedMenuItem((int)Enums.MenuItem.BuildYourself);
                     bool popResult = (Context as Home).SupportFragmentManager.PopBackStackImmediate("SelectBolton", 0);
                     if (!popResult)
                     {
@@ -146,9 +146,9 @@ namespace Alridor.Activities
                         // This flag is set only on success, so SelectService opens in upgrade mode
                         // only when upgrades exist.
                         ServiceList.isUpgradeService = true;
-                        (Context as Home).SetToolbarBottomBackground(4);
+                        (Context as Home).SetToolbarBottomBackground((int)Enums.MenuItem.BuildYourself);
                         (Context as Home).navigationView.SetCheckedItem(4);
-                        (Context as Home).SetSelectedMenuItem(4);
+                        (Context as Home).SetSelectedMenuItem((int)Enums.MenuItem.BuildYourself);
                         bool popResult = (Context as Home).SupportFragmentManager.PopBackStackImmediate("SelectService", 0);
                         if (!popResult)
                         {

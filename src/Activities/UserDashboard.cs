@@ -62,7 +62,7 @@ namespace Alridor.Activities
 			else if (selecteditem == -1)
 				return rootView;
 
-			((Home)base.Activity).SetSelectedMenuItem(0);
+			((Home)base.Activity).SetSelectedMenuItem((int)Enums.MenuItem.home);
 
 			// All wiring below needs a live host activity. If the activity is finishing, the
 			// inflated view is returned without handlers.
@@ -283,7 +283,7 @@ namespace Alridor.Activities
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 11;
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.purchaseEnergy;
 			await ((Home)base.Activity).PurchaseEnergy();
 		}
 
@@ -291,7 +291,7 @@ namespace Alridor.Activities
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 12;
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.reportFinancial;
 			await ((Home)base.Activity).ShowFinancialReport();
 		}
 
@@ -299,7 +299,7 @@ namespace Alridor.Activities
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 3;
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.Report;
 			((Home)base.Activity).ShowReports();
 		}
 
@@ -307,31 +307,31 @@ namespace Alridor.Activities
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 2;
-			((Home)base.Activity).SelectItem(2);
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.purchaseTraffic;
+			((Home)base.Activity).SelectItem((int)Enums.MenuItem.purchaseTraffic);
 		}
 		
 		void ShowGiftPage(string loginName, string pass)
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 6;
-			((Home)base.Activity).SelectItem(6);
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.giftCode;
+			((Home)base.Activity).SelectItem((int)Enums.MenuItem.giftCode);
 		}
 
 		void ShowServiceExtensionPage(string loginName, string pass)
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 1;
-			((Home)base.Activity).SelectItem(1);
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.purchaseService;
+			((Home)base.Activity).SelectItem((int)Enums.MenuItem.purchaseService);
 		}
 
 		void ActiveReserveService(string loginName, string pass)
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 0;
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.home;
 			Utility util = new Utility();
 			// With no reserved contract saved in the profile, an alert is shown and activation is
 			// not attempted.
@@ -359,8 +359,8 @@ namespace Alridor.Activities
 		{
 			timerPromotion.Enabled = false;
 
-			((Home)base.Activity).selectedMenu = 14;
-			((Home)base.Activity).SelectItem(14);
+			((Home)base.Activity).selectedMenu = (int)Enums.MenuItem.festival;
+			((Home)base.Activity).SelectItem((int)Enums.MenuItem.festival);
 		}
 		
 		/// <summary>
@@ -401,7 +401,7 @@ namespace Alridor.Activities
 			if (listUpgradeService != null && listUpgradeService.Any())
 			{
 				ServiceList.isUpgradeService = true;
-				((Home)base.Activity).SetSelectedMenuItem(15);
+				((Home)base.Activity).SetSelectedMenuItem((int)Enums.MenuItem.serviceUpgrade);
 				((Home)base.Activity).SetToolbarHomeIcon(false);
 				// An existing SelectService entry on the back stack is reused. A new fragment is
 				// pushed only when none is found.
