@@ -111,7 +111,7 @@ namespace Alridor.Activities
                 var hostReachable = r.IsHostReachable(null);
 
                 var version = this.PackageManager.GetPackageInfo(this.PackageName, 0).VersionCode;
-                var latestVersion = string.Empty;
+                var newVersionLink = string.Empty;
                 var VersionName = string.Empty;
                 var newversionCode = 0;
                 var appNewVersionForceUpgrade = false;
@@ -129,7 +129,7 @@ namespace Alridor.Activities
                     var res = await service.GetAppVersion(Resources.GetString(Resource.String.urlActionGetLastVersion), loginName);
                     if (res != null && res.Count != 0)
                     {
-                        latestVersion = (string)res["LatestVersionLink"];
+                        newVersionLink = (string)res["LatestVersionLink"];
                         VersionName = (string)res["VersionName"];
                         newversionCode = (int)res["VersionCode"];
                         appNewVersionForceUpgrade = (bool)res["ForceUpgrade"];
@@ -153,7 +153,7 @@ namespace Alridor.Activities
                     retval.message = message;
                     retval.appNewVersionCode = newversionCode;
                     retval.appNewVersionForceUpgrade = appNewVersionForceUpgrade;
-                    retval.appNewVersionLink = latestVersion;
+                    retval.appNewVersionLink = newVersionLink;
                     retval.appNewVersionName = VersionName;
                     return retval;
                 }

@@ -29,7 +29,7 @@ namespace Alridor.Activities
         /// getUsageDataFromServer rebuilds it only when the first row's FromDate/ToDate differ from
         /// the requested range.
         /// </summary>
-        List<UsageReportViewModel> listTwoDayUsage = new List<UsageReportViewModel>();
+        List<UsageReportViewModel> listUsage = new List<UsageReportViewModel>();
         private string loginName;
         private string strEncryptedPassExt;
         /// <summary>
@@ -327,7 +327,7 @@ namespace Alridor.Activities
                 btnShowDiagram.Click += (a, b) =>
                 {
                     // The detail list is only shown once a report has filled the cache.
-                    if (listTwoDayUsage == null || !listTwoDayUsage.Any())
+                    if (listUsage == null || !listUsage.Any())
                     {
                         if (Activity != null && !Activity.IsFinishing && View != null && View.Context != null && IsAdded)
                         {
@@ -419,14 +419,14 @@ namespace Alridor.Activities
             {
                 // The list is rebuilt only when the requested range differs from the cached rows'
                 // range, so repeating the same range reuses the existing adapter.
-                if (listTwoDayUsage == null || !listTwoDayUsage.Any() || (listTwoDayUsage.Any() && (listTwoDayUsage[0].FromDate != fromDate || listTwoDayUsage[0].ToDate != toDate)))
+                if (listUsage == null || !listUsage.Any() || (listUsage.Any() && (listUsage[0].FromDate != fromDate || listUsage[0].ToDate != toDate)))
                 {
-                    listTwoDayUsage = new List<UsageReportViewModel>();
+                    listUsage = new List<UsageReportViewModel>();
                     int arrayCount = objUsageReport.Count;
 
                     for (int i = 0; i < arrayCount; i++)
                     {
-                        UsageReportViewModel itemTwoday = new UsageReportViewModel();
+                        UsageReportViewModel itemUsage = new UsageReportViewModel();
                         // Entries without LoginName are skipped. An entry that fails any cast or
                         // parse is dropped whole by the empty catch, so the list may hold fewer
                         // rows than the response has.
@@ -434,42 +434,42 @@ namespace Alridor.Activities
                         {
                             try
                             {
-                                itemTwoday.LoginName = (string)objUsageReport[i]["LoginName"];
-                                itemTwoday.TypeUsageReportType = (int)objUsageReport[i]["TypeUsageReportType"];
+                                itemUsage.LoginName = (string)objUsageReport[i]["LoginName"];
+                                itemUsage.TypeUsageReportType = (int)objUsageReport[i]["TypeUsageReportType"];
                                 // These date and Isg/Domestic fields are optional. The others are
                                 // required, and a missing one drops the row.
                                 if (objUsageReport[i]["FromDate"] != null)
-                                    itemTwoday.FromDate = DateTime.Parse((string)objUsageReport[i]["FromDate"]);
+                                    itemUsage.FromDate = DateTime.Parse((string)objUsageReport[i]["FromDate"]);
                                 if (objUsageReport[i]["ToDate"] != null)
-                                    itemTwoday.ToDate = DateTime.Parse((string)objUsageReport[i]["ToDate"]);
-                                itemTwoday.DailyDownload = (decimal)objUsageReport[i]["DailyDownload"];
-                                itemTwoday.Download = (decimal)objUsageReport[i]["Download"];
-                                itemTwoday.FreeDownload = (decimal)objUsageReport[i]["FreeDownload"];
-                                itemTwoday.NightlyDownload = (decimal)objUsageReport[i]["NightlyDownload"];
-                                itemTwoday.Profile = (string)objUsageReport[i]["Profile"];
-                                itemTwoday.RemainTraffic = (decimal)objUsageReport[i]["RemainTraffic"];
-                                itemTwoday.SessionTime = (int)objUsageReport[i]["SessionTime"];
-                                itemTwoday.StartTime = (string)objUsageReport[i]["StartTime"];
-                                itemTwoday.StopTime = (string)objUsageReport[i]["StopTime"];
+                                    itemUsage.ToDate = DateTime.Parse((string)objUsageReport[i]["ToDate"]);
+                                itemUsage.DailyDownload = (decimal)objUsageReport[i]["DailyDownload"];
+                                itemUsage.Download = (decimal)objUsageReport[i]["Download"];
+                                itemUsage.FreeDownload = (decimal)objUsageReport[i]["FreeDownload"];
+                                itemUsage.NightlyDownload = (decimal)objUsageReport[i]["NightlyDownload"];
+                                itemUsage.Profile = (string)objUsageReport[i]["Profile"];
+                                itemUsage.RemainTraffic = (decimal)objUsageReport[i]["RemainTraffic"];
+                                itemUsage.SessionTime = (int)objUsageReport[i]["SessionTime"];
+                                itemUsage.StartTime = (string)objUsageReport[i]["StartTime"];
+                                itemUsage.StopTime = (string)objUsageReport[i]["StopTime"];
                                 if (objUsageReport[i]["StartDate"] != null)
-                                    itemTwoday.StartDate = DateTime.Parse((string)objUsageReport[i]["StartDate"]);
-                                itemTwoday.Upload = (decimal)objUsageReport[i]["Upload"];
-                                itemTwoday.FreeUpload = (decimal)objUsageReport[i]["FreeUpload"];
+                                    itemUsage.StartDate = DateTime.Parse((string)objUsageReport[i]["StartDate"]);
+                                itemUsage.Upload = (decimal)objUsageReport[i]["Upload"];
+                                itemUsage.FreeUpload = (decimal)objUsageReport[i]["FreeUpload"];
                                 if (objUsageReport[i]["IsgFreeTraffic"] != null)
-                                    itemTwoday.IsgFreeTraffic = (decimal)objUsageReport[i]["IsgFreeTraffic"];
+                                    itemUsage.IsgFreeTraffic = (decimal)objUsageReport[i]["IsgFreeTraffic"];
                                 if (objUsageReport[i]["IsgUpload"] != null)
-                                    itemTwoday.IsgUpload = (decimal)objUsageReport[i]["IsgUpload"];
+                                    itemUsage.IsgUpload = (decimal)objUsageReport[i]["IsgUpload"];
                                 if (objUsageReport[i]["DomesticMessengerTraffic"] != null)
-                                    itemTwoday.DomesticMessengerTraffic = (decimal)objUsageReport[i]["DomesticMessengerTraffic"];
+                                    itemUsage.DomesticMessengerTraffic = (decimal)objUsageReport[i]["DomesticMessengerTraffic"];
                                 if (objUsageReport[i]["DomesticFreeMessengerTraffic"] != null)
-                                    itemTwoday.DomesticFreeMessengerTraffic = (decimal)objUsageReport[i]["DomesticFreeMessengerTraffic"];
-                                listTwoDayUsage.Add(itemTwoday);
+                                    itemUsage.DomesticFreeMessengerTraffic = (decimal)objUsageReport[i]["DomesticFreeMessengerTraffic"];
+                                listUsage.Add(itemUsage);
                             }
                             catch { }
                         }
                     }//for
                     // Newest sessions first in the detail list.
-                    listTwoDayUsage = listTwoDayUsage.OrderByDescending(u => u.StartDate).ToList();
+                    listUsage = listUsage.OrderByDescending(u => u.StartDate).ToList();
                     var ListViewUsageDetail = view.FindViewById<ListView>(Resource.Id.ListViewUsageDetail);
                     // A null user state leaves SandvineEnable false for the adapter.
                     var service_user_state_tmp = await ServiceList.getUserState(false);
@@ -480,7 +480,7 @@ namespace Alridor.Activities
                     {
                         IsSandvineEnable = service_user_state_tmp.SandvineEnable;
                     }
-                    ListViewUsageDetail.Adapter = new DataUsageAdapter(Activity, listTwoDayUsage, IsSandvineEnable);
+                    ListViewUsageDetail.Adapter = new DataUsageAdapter(Activity, listUsage, IsSandvineEnable);
                 }
                 var layoutUsageDiagram = view.FindViewById<LinearLayout>(Resource.Id.layoutUsageDiagram);
                 var layoutDatePicker = view.FindViewById<LinearLayout>(Resource.Id.layoutDatePicker);
@@ -489,18 +489,18 @@ namespace Alridor.Activities
 
                 decimal IsgFreeUsage = 0;
                 decimal TotalUsage = 0;
-                if (listTwoDayUsage.Any())
+                if (listUsage.Any())
                 {
                     // The sums treat every item as having these values, since .Value is read
                     // without a check.
-                    IsgFreeUsage = listTwoDayUsage.Sum((u) => u.FreeDownload.Value);
-                    IsgFreeUsage += listTwoDayUsage.Sum((u) => u.FreeUpload.Value);
-                    TotalUsage = listTwoDayUsage.Sum((u) => u.Download.Value);
-                    TotalUsage += listTwoDayUsage.Sum((u) => u.Upload.Value);
+                    IsgFreeUsage = listUsage.Sum((u) => u.FreeDownload.Value);
+                    IsgFreeUsage += listUsage.Sum((u) => u.FreeUpload.Value);
+                    TotalUsage = listUsage.Sum((u) => u.Download.Value);
+                    TotalUsage += listUsage.Sum((u) => u.Upload.Value);
                 }
-                // Scale ceiling in GB, at least 1. Usage is in MB, and one_mb turns MB into GB.
+                // Scale ceiling in GB, at least 1. Usage is in MB, and mbPerGb turns MB into GB.
                 var TotalUsageMBGB = 1;
-                var one_mb = 1024;
+                var mbPerGb = 1024;
                 
                 ProgressBar UsageProgressBar = view.FindViewById<ProgressBar>(Resource.Id.UsageProgressBar);
                 TextView txtProgress = view.FindViewById<TextView>(Resource.Id.txtProgress);
@@ -511,9 +511,9 @@ namespace Alridor.Activities
                 txtProgress.Text = "0 GB";
                 // Worked example: 2500 MB total gives 2500/1024 ≈ 2.44, so the ceiling is 3 GB and
                 // the ticks read 0.8, 1.5, 2.3 and 3 GB.
-                if ((TotalUsage + IsgFreeUsage) / one_mb > 1)
+                if ((TotalUsage + IsgFreeUsage) / mbPerGb > 1)
                 {
-                    TotalUsageMBGB = (int)((TotalUsage + IsgFreeUsage) / one_mb) + 1;
+                    TotalUsageMBGB = (int)((TotalUsage + IsgFreeUsage) / mbPerGb) + 1;
                 }
                 value25.Text = ((decimal)TotalUsageMBGB / 4).ToString("0.0") + " GB";
                 value50.Text = ((decimal)TotalUsageMBGB / 2).ToString("0.0") + " GB";
@@ -573,8 +573,8 @@ namespace Alridor.Activities
                 }
                 // Fractions of the GB ceiling. For example, 2000 MB paid plus 500 MB free on a 3
                 // GB ceiling gives about 0.65 and 0.16.
-                float per_usage = (float)(TotalUsage / (TotalUsageMBGB * one_mb));
-                float per_IsgFree = (float)(IsgFreeUsage / (TotalUsageMBGB * one_mb));
+                float per_usage = (float)(TotalUsage / (TotalUsageMBGB * mbPerGb));
+                float per_IsgFree = (float)(IsgFreeUsage / (TotalUsageMBGB * mbPerGb));
 
                 UsageProgressBar.Max = 100;
                 // Secondary progress is paid plus free and primary is paid only, so the free part

@@ -53,39 +53,39 @@ namespace Alridor.Activities
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var level1View = inflater.Inflate(Resource.Layout.dialog_service_filter, container, false);
-            Spinner spinnerSpeed = (Spinner)level1View.FindViewById(Resource.Id.spinnerSpeed);
+            var view = inflater.Inflate(Resource.Layout.dialog_service_filter, container, false);
+            Spinner spinnerSpeed = (Spinner)view.FindViewById(Resource.Id.spinnerSpeed);
             ArrayAdapter speedAdapter = ArrayAdapter.CreateFromResource(
                 this.Context, Resource.Array.service_filter_speed, Android.Resource.Layout.SimpleSpinnerItem);
             speedAdapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
             spinnerSpeed.Adapter = speedAdapter;
 
-            Spinner spinnerMonth = (Spinner)level1View.FindViewById(Resource.Id.spinnerMonth);
+            Spinner spinnerMonth = (Spinner)view.FindViewById(Resource.Id.spinnerMonth);
             ArrayAdapter monthAdapter = ArrayAdapter.CreateFromResource(
                 this.Context, Resource.Array.service_filter_month, Android.Resource.Layout.SimpleSpinnerItem);
             monthAdapter.SetDropDownViewResource(Android.Resource.Layout.SimpleSpinnerDropDownItem);
             spinnerMonth.Adapter = monthAdapter;
 
-            EditText textPriceFrom = level1View.FindViewById<EditText>(Resource.Id.textPriceFrom);
-            EditText textPriceTo = level1View.FindViewById<EditText>(Resource.Id.textPriceTo);
+            EditText textPriceFrom = view.FindViewById<EditText>(Resource.Id.textPriceFrom);
+            EditText textPriceTo = view.FindViewById<EditText>(Resource.Id.textPriceTo);
 
-            TextView lblTitle = level1View.FindViewById<TextView>(Resource.Id.lblTitle);
-            TextView lblSpeed = level1View.FindViewById<TextView>(Resource.Id.lblSpeed);
-            TextView lblMonth = level1View.FindViewById<TextView>(Resource.Id.lblMonth);
-            TextView lblPrize = level1View.FindViewById<TextView>(Resource.Id.lblPrize);
-            TextView lblTo = level1View.FindViewById<TextView>(Resource.Id.lblTo);
-            TextView lblToman = level1View.FindViewById<TextView>(Resource.Id.lblToman);
+            TextView lblTitle = view.FindViewById<TextView>(Resource.Id.lblTitle);
+            TextView lblSpeed = view.FindViewById<TextView>(Resource.Id.lblSpeed);
+            TextView lblMonth = view.FindViewById<TextView>(Resource.Id.lblMonth);
+            TextView lblPrize = view.FindViewById<TextView>(Resource.Id.lblPrize);
+            TextView lblTo = view.FindViewById<TextView>(Resource.Id.lblTo);
+            TextView lblToman = view.FindViewById<TextView>(Resource.Id.lblToman);
 
-            EditText textTrafficFrom = level1View.FindViewById<EditText>(Resource.Id.textTrafficFrom);
-            EditText textTrafficTo = level1View.FindViewById<EditText>(Resource.Id.textTrafficTo);
+            EditText textTrafficFrom = view.FindViewById<EditText>(Resource.Id.textTrafficFrom);
+            EditText textTrafficTo = view.FindViewById<EditText>(Resource.Id.textTrafficTo);
 
-            TextView lblGigabyte = level1View.FindViewById<TextView>(Resource.Id.lblGigabyte);
-            TextView lblTo2 = level1View.FindViewById<TextView>(Resource.Id.lblTo2);
-            TextView lblCheck = level1View.FindViewById<TextView>(Resource.Id.lblCheck);
-            TextView lblUnlimitedUsage = level1View.FindViewById<TextView>(Resource.Id.lblUnlimitedUsage);
+            TextView lblGigabyte = view.FindViewById<TextView>(Resource.Id.lblGigabyte);
+            TextView lblTo2 = view.FindViewById<TextView>(Resource.Id.lblTo2);
+            TextView lblCheck = view.FindViewById<TextView>(Resource.Id.lblCheck);
+            TextView lblUnlimitedUsage = view.FindViewById<TextView>(Resource.Id.lblUnlimitedUsage);
 
-            Button btnCancel = level1View.FindViewById<Button>(Resource.Id.btnCancel);
-            Button btnApply = level1View.FindViewById<Button>(Resource.Id.btnApply);
+            Button btnCancel = view.FindViewById<Button>(Resource.Id.btnCancel);
+            Button btnApply = view.FindViewById<Button>(Resource.Id.btnApply);
 
             textPriceFrom.Typeface = MyApp.IRANSans;
             textPriceTo.Typeface = MyApp.IRANSans;
@@ -246,7 +246,7 @@ namespace Alridor.Activities
             }
             #endregion
 
-            return level1View;
+            return view;
         }
 
         /// <summary>

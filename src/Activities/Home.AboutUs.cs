@@ -117,9 +117,9 @@ namespace Alridor.Activities
 
                     try
                     {
-                        var txtPass = rootView.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.lnlyContainer);
+                        var lnlyContainer = rootView.FindViewById<Android.Support.Constraints.ConstraintLayout>(Resource.Id.lnlyContainer);
                         var mgr = (InputMethodManager)Activity.GetSystemService(Context.InputMethodService);
-                        mgr.HideSoftInputFromWindow(txtPass.WindowToken, HideSoftInputFlags.None);
+                        mgr.HideSoftInputFromWindow(lnlyContainer.WindowToken, HideSoftInputFlags.None);
                     }
                     catch { }
 

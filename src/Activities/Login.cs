@@ -133,9 +133,9 @@ namespace Alridor.Activities
 
                         // The key comes from string resources. The same encrypted text is sent now
                         // and stored later, so Splash can revalidate without encrypting again.
-                        var pass = Resources.GetString(Resource.String.ValidateUser_PassParam);
+                        var encryptionKey = Resources.GetString(Resource.String.ValidateUser_PassParam);
                         Crypto cr = new Crypto();
-                        var strEncryptedPassExt = cr.Encrypt(txtPassword.Text, pass);
+                        var strEncryptedPassExt = cr.Encrypt(txtPassword.Text, encryptionKey);
                         cr = null;
 
                         var androidID = util.GetDeviceId();
@@ -210,9 +210,9 @@ namespace Alridor.Activities
             lblForgetPassword.Click += (a, b) => {
                 try
                 {
-                    var loginIntent = new Intent(BaseContext, typeof(RecoveryPassword));
-                    loginIntent.AddFlags(ActivityFlags.NewTask);
-                    BaseContext.StartActivity(loginIntent);
+                    var recoveryIntent = new Intent(BaseContext, typeof(RecoveryPassword));
+                    recoveryIntent.AddFlags(ActivityFlags.NewTask);
+                    BaseContext.StartActivity(recoveryIntent);
                     Finish();
                 }
                 catch

@@ -36,21 +36,21 @@ namespace Alridor.Activities
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            var level1View = inflater.Inflate(Resource.Layout.dialog_message_body, container, false);
+            var view = inflater.Inflate(Resource.Layout.dialog_message_body, container, false);
             // A dialog the system recreates keeps only its arguments, so the texts come from there.
             _title = Arguments.GetString("title");
             _body = Arguments.GetString("body");
 
-            TextView lblTitle = level1View.FindViewById<TextView>(Resource.Id.lblTitle);
+            TextView lblTitle = view.FindViewById<TextView>(Resource.Id.lblTitle);
             lblTitle.Text = _title;
             lblTitle.Typeface = MyApp.IRANSansBold;
 
-            WebView webView = level1View.FindViewById<WebView>(Resource.Id.wv);
+            WebView webView = view.FindViewById<WebView>(Resource.Id.wv);
             // A null base URL loads the body as plain HTML with no origin for relative links.
             webView.LoadDataWithBaseURL(null, _body, "text/html", "UTF-8", null);
             webView.SetWebViewClient(new MessageWebViewClient());
 
-            TextView lblConfirm = level1View.FindViewById<TextView>(Resource.Id.lblConfirm);
+            TextView lblConfirm = view.FindViewById<TextView>(Resource.Id.lblConfirm);
             lblConfirm.Typeface = MyApp.IRANSans;
 
             lblConfirm.Click += delegate
@@ -58,7 +58,7 @@ namespace Alridor.Activities
                 Dismiss();
             };
 
-            return level1View;
+            return view;
         }
     }
 

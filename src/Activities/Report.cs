@@ -67,10 +67,8 @@ namespace Alridor.Activities
                 TextView btnUsageReportSevenDay = v.FindViewById<TextView>(Resource.Id.txvUsageReportSevenDay);
                 btnUsageReportSevenDay.Typeface = MyApp.IRANSans;
 
-                // Despite the "FourteenDay" name, this label and its image open the selected date
-                // report.
-                TextView btnUsageReportFourteenDay = v.FindViewById<TextView>(Resource.Id.txvUsageReportSelectDay);
-                btnUsageReportFourteenDay.Typeface = MyApp.IRANSans;
+                TextView btnUsageReportSelectDay = v.FindViewById<TextView>(Resource.Id.txvUsageReportSelectDay);
+                btnUsageReportSelectDay.Typeface = MyApp.IRANSans;
 
                 v.FindViewById<TextView>(Resource.Id.txvPaymentReportTitle).Typeface = MyApp.IRANSans;
 
@@ -91,7 +89,7 @@ namespace Alridor.Activities
                 ImageView imgbtnQuotaWheelUsage = v.FindViewById<ImageView>(Resource.Id.imgbtnQuotaWheelUsage);
                 ImageView imgbtnUsageReportTwoDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportTwoDay);
                 ImageView imgbtnUsageReportSevenDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportSevenDay);
-                ImageView imgbtnUsageReportFourteenDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportSelectDay);
+                ImageView imgbtnUsageReportSelectDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportSelectDay);
                 ImageView imgbtnPaymentReportLast = v.FindViewById<ImageView>(Resource.Id.imgbtnPaymentReportLast);
                 ImageView imgbtnPaymentReportLastFive = v.FindViewById<ImageView>(Resource.Id.imgbtnPaymentReportLastFive);
                 ImageView imgbtnPaymentReportLastTen = v.FindViewById<ImageView>(Resource.Id.imgbtnPaymentReportLastTen);
@@ -113,11 +111,11 @@ namespace Alridor.Activities
                 {
                     await ReportSevenDayAsync();
                 };
-                btnUsageReportFourteenDay.Click += async delegate
+                btnUsageReportSelectDay.Click += async delegate
                 {
                     await ReportSelectedDateAsync();
                 };
-                imgbtnUsageReportFourteenDay.Click += async delegate
+                imgbtnUsageReportSelectDay.Click += async delegate
                 {
                     await ReportSelectedDateAsync();
                 };

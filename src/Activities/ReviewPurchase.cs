@@ -12,7 +12,6 @@ using Android.Views;
 using Android.Widget;
 using Newtonsoft.Json;
 using Alridor.Classes;
-using SlideView = Android.Support.V7.App.AlertDialog.Builder;
 
 namespace Alridor.Activities
 {
@@ -26,7 +25,7 @@ namespace Alridor.Activities
         Context parentContext;
         bool highSpeedService;
         private bool callBackFromLoginVod = false;
-        Android.App.Dialog dialogExit;
+        Android.App.Dialog emailDialog;
         public void SetLoginName(string login)
         {
             loginName = login;
@@ -141,15 +140,15 @@ namespace Alridor.Activities
                 Utility util = new Utility();
                 txtEmail.Text = util.RetrieveFromSharedPrefString("CustomerEmail", string.Empty);
 
-                // The dialog is stored in dialogExit so that the button handlers can hide the
+                // The dialog is stored in emailDialog so that the button handlers can hide the
                 // keyboard for its focused field. The entry is trimmed before it is shown, and it
                 // is saved to preferences only when the user goes on to payment.
                 txtEmail.Click += delegate
                 {
                     if (this.Activity != null && !this.Activity.IsFinishing)
                     {
-                        dialogExit = null;
-                        var alert = new SlideView(this.Activity, Resource.Style.AlertDialogTheme);
+                        emailDialog = null;
+                        var alert = new Android.Support.V7.App.AlertDialog.Builder(this.Activity, Resource.Style.AlertDialogTheme);
 
                         alert.SetTitle(GetString(Resource.String.msg81));
                         alert.SetCancelable(false);
@@ -175,11 +174,11 @@ namespace Alridor.Activities
                         {
                             txtEmail.Text = input.Text.Trim();
                             input.ClearFocus();
-                            HideKeyboard(dialogExit);
+                            HideKeyboard(emailDialog);
                         });
-                        alert.SetNegativeButton("لغو", (senderAlert, args) => { input.ClearFocus(); HideKeyboard(dialogExit); });
-                        dialogExit = alert.Create();
-                        dialogExit.Show();
+                        alert.SetNegativeButton("لغو", (senderAlert, args) => { input.ClearFocus(); HideKeyboard(emailDialog); });
+                        emailDialog = alert.Create();
+                        emailDialog.Show();
                     }
                 };
 
@@ -189,7 +188,7 @@ namespace Alridor.Activities
                 {
                     if (this.Activity != null && !this.Activity.IsFinishing)
                     {
-                        var alert = new SlideView(this.Activity, Resource.Style.AlertDialogTheme);
+                        var alert = new Android.Support.V7.App.AlertDialog.Builder(this.Activity, Resource.Style.AlertDialogTheme);
                         alert.SetTitle("حذف بسته اینترنت");
                         alert.SetMessage("آیا تمایل به حذف بسته اینترنت انتخابی از سبد خرید دارید؟");
                         alert.SetPositiveButton("بله", (senderAlert, args) => {
@@ -215,7 +214,7 @@ namespace Alridor.Activities
                     {
                         if (this.Activity != null && !this.Activity.IsFinishing)
                         {
-                            var alert = new SlideView(this.View.Context, Resource.Style.AlertDialogTheme);
+                            var alert = new Android.Support.V7.App.AlertDialog.Builder(this.View.Context, Resource.Style.AlertDialogTheme);
                             alert.SetTitle("توجه");
                             alert.SetMessage(GetString(Resource.String.msg82));
                             alert.SetPositiveButton("بستن", delegate { });
@@ -228,7 +227,7 @@ namespace Alridor.Activities
                     {
                         if (this.Activity != null && !this.Activity.IsFinishing)
                         {
-                            var alert = new SlideView(this.View.Context, Resource.Style.AlertDialogTheme);
+                            var alert = new Android.Support.V7.App.AlertDialog.Builder(this.View.Context, Resource.Style.AlertDialogTheme);
                             alert.SetTitle("توجه");
                             alert.SetMessage(GetString(Resource.String.msg83));
                             alert.SetPositiveButton("بستن", delegate { });
@@ -240,7 +239,7 @@ namespace Alridor.Activities
                     {
                         if (this.Activity != null && !this.Activity.IsFinishing)
                         {
-                            var alert = new SlideView(this.View.Context, Resource.Style.AlertDialogTheme);
+                            var alert = new Android.Support.V7.App.AlertDialog.Builder(this.View.Context, Resource.Style.AlertDialogTheme);
                             alert.SetTitle("توجه");
                             alert.SetMessage(GetString(Resource.String.strErrorNotAcceptedRule));
                             alert.SetPositiveButton("بستن", delegate { });
@@ -252,7 +251,7 @@ namespace Alridor.Activities
                     {
                         if (this.Activity != null && !this.Activity.IsFinishing)
                         {
-                            var alert = new SlideView(this.View.Context, Resource.Style.AlertDialogTheme);
+                            var alert = new Android.Support.V7.App.AlertDialog.Builder(this.View.Context, Resource.Style.AlertDialogTheme);
                             alert.SetTitle("توجه");
                             alert.SetMessage(GetString(Resource.String.strErrorNotAcceptedHighSpeedRule));
                             alert.SetPositiveButton("بستن", delegate { });
@@ -534,7 +533,7 @@ namespace Alridor.Activities
             TextView lblTotalPriceAfterVat = View.FindViewById<TextView>(Resource.Id.txtTotalPriceAfterVatInfoData);
             LinearLayout layoutSelectedService = View.FindViewById<LinearLayout>(Resource.Id.layoutSelectedService);
             TextView txtViewNoSelectedMessage = View.FindViewById<TextView>(Resource.Id.txtNoReviewPurchaseMsg);
-            ConstraintLayout txtViewItemInfo = View.FindViewById<ConstraintLayout>(Resource.Id.linearReviewPurchaseBills);
+            ConstraintLayout layoutReviewPurchaseBills = View.FindViewById<ConstraintLayout>(Resource.Id.linearReviewPurchaseBills);
             Utility util = new Utility();
             Services service = new Services();
             // When the cart has timed out, the badge count is reset to zero. The items check below
@@ -561,7 +560,7 @@ namespace Alridor.Activities
             {
                 layoutSelectedBoltons.Visibility = ViewStates.Gone;
                 layoutSelectedService.Visibility = ViewStates.Gone;
-                txtViewItemInfo.Visibility = ViewStates.Gone;
+                layoutReviewPurchaseBills.Visibility = ViewStates.Gone;
                 txtViewNoSelectedMessage.Visibility = ViewStates.Visible;
                 btnEditEmail.Visibility = ViewStates.Gone;
             }
@@ -611,7 +610,7 @@ namespace Alridor.Activities
                         {
                             if (reviewPurchaseItems != null && reviewPurchaseItems[e] != null)
                             {
-                                var alert = new SlideView(View.Context, Resource.Style.AlertDialogTheme);
+                                var alert = new Android.Support.V7.App.AlertDialog.Builder(View.Context, Resource.Style.AlertDialogTheme);
                                 alert.SetTitle("حذف بسته انرژی");
                                 alert.SetMessage("آیا تمایل به حذف بسته انرژی انتخابی از سبد خرید دارید؟");
                                 alert.SetPositiveButton("بله", (senderAlert, args) =>
@@ -745,11 +744,11 @@ namespace Alridor.Activities
                             TextView txtServiceTrafficTitle = View.FindViewById<TextView>(Resource.Id.txtServiceTrafficTitle);
                             TextView txtServiceTrafficData = View.FindViewById<TextView>(Resource.Id.txtServiceTrafficData);
 
-                            TextView txtPriceData = View.FindViewById<TextView>(Resource.Id.txtServicePriceData);
+                            TextView txtServicePriceData = View.FindViewById<TextView>(Resource.Id.txtServicePriceData);
 
                             TextView txtServiceDurationData = View.FindViewById<TextView>(Resource.Id.txtServiceDurationData);
 
-                            TextView txtServiceSpeedTitle = View.FindViewById<TextView>(Resource.Id.txtServiceSpeedData);
+                            TextView txtServiceSpeedData = View.FindViewById<TextView>(Resource.Id.txtServiceSpeedData);
 
                             ServiceViewModel selectedService = ShoppingCartData.getSelectedService();
 
@@ -771,7 +770,7 @@ namespace Alridor.Activities
 
                                 if (selectedService.Price != null)
                                 {
-                                    txtPriceData.Text = string.Format("{0:0,0}", (selectedService.Price.TotalPrice)) + " ریال";
+                                    txtServicePriceData.Text = string.Format("{0:0,0}", (selectedService.Price.TotalPrice)) + " ریال";
                                 }
 
                                 txtServiceDurationData.Text = selectedService.ServiceTime;
@@ -779,7 +778,7 @@ namespace Alridor.Activities
                                 // This title is computed as twice iServiceTraffic. For example, 25
                                 // gives "50" followed by the unit text.
                                 txtServiceTrafficTitle.Text = (selectedService.iServiceTraffic * 2).ToString() + " گیگابایت";
-                                txtServiceSpeedTitle.Text = selectedService.ServiceSpeed;
+                                txtServiceSpeedData.Text = selectedService.ServiceSpeed;
                             }
                         }
                         ConstraintLayout layoutServiceTitle = View.FindViewById<ConstraintLayout>(Resource.Id.layoutServiceTitle);
@@ -1208,14 +1207,14 @@ namespace Alridor.Activities
         }
 
         /// <summary>
-        /// This hides the keyboard for whichever view has focus in dialogExit. Any error is
+        /// This hides the keyboard for whichever view has focus in emailDialog. Any error is
         /// ignored, because the dialog may already be gone.
         /// </summary>
         private void HideKeyboard(Android.App.Dialog dialog)
         {
             try
             {
-                View view = dialogExit.CurrentFocus;
+                View view = emailDialog.CurrentFocus;
                 if (view != null) {
                     Android.Views.InputMethods.InputMethodManager manager = (Android.Views.InputMethods.InputMethodManager)view.Context.GetSystemService(Context.InputMethodService);
                     manager.HideSoftInputFromWindow(view.WindowToken, 0);

@@ -34,14 +34,14 @@ namespace Alridor.Activities
 
                 var btnBuy = view.FindViewById<TextView>(Resource.Id.textView1);
                 btnBuy.Typeface = MyApp.IRANSans;
-                var txtSelectedService = view.FindViewById<TextView>(Resource.Id.textView119);
-                txtSelectedService.Typeface = MyApp.IRANSans;
-                var lblName = view.FindViewById<TextView>(Resource.Id.lblFullName);
-                lblName.Typeface = MyApp.IRANSans;
-                var lblMobileNumber = view.FindViewById<TextView>(Resource.Id.textView24);
-                lblMobileNumber.Typeface = MyApp.IRANSans;
-                var lblDate = view.FindViewById<TextView>(Resource.Id.textView17);
-                lblDate.Typeface = MyApp.IRANSans;
+                var lblStepPayment = view.FindViewById<TextView>(Resource.Id.textView119);
+                lblStepPayment.Typeface = MyApp.IRANSans;
+                var lblFullName = view.FindViewById<TextView>(Resource.Id.lblFullName);
+                lblFullName.Typeface = MyApp.IRANSans;
+                var lblStepEnergy = view.FindViewById<TextView>(Resource.Id.textView24);
+                lblStepEnergy.Typeface = MyApp.IRANSans;
+                var lblStepService = view.FindViewById<TextView>(Resource.Id.textView17);
+                lblStepService.Typeface = MyApp.IRANSans;
 
 
 
@@ -51,12 +51,12 @@ namespace Alridor.Activities
                     if (!((Home)Activity).SupportFragmentManager.
                                 PopBackStackImmediate("ReviewPurchase", 0))
                     {
-                        var selectService = new ReviewPurchase();
+                        var reviewPurchase = new ReviewPurchase();
                         Bundle args = new Bundle();
 
-                        selectService.Arguments = args;
+                        reviewPurchase.Arguments = args;
                         var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                        fragmentTransaction.Replace(Resource.Id.content_frame, selectService).AddToBackStack("ReviewPurchase").Commit();
+                        fragmentTransaction.Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
                     }
 
                 };
@@ -110,13 +110,13 @@ namespace Alridor.Activities
             if (!IsResumed || IsRemoving) return;
             if (listBoltOn != null && listBoltOn.Any())
             {
-                foreach (var hsa in listBoltOn)
+                foreach (var boltOn in listBoltOn)
                 {
                     // Restores the checked state from the basket, since freshly fetched items
                     // carry no selection. A cached item's denial is cleared: the adapter marks
                     // again those that a selected add-on denies.
-                    hsa.Selected = ShoppingCartData.IsBoltonSelected(hsa);
-                    hsa.Denied = false;
+                    boltOn.Selected = ShoppingCartData.IsBoltonSelected(boltOn);
+                    boltOn.Denied = false;
                 }
 
                 // Sorting happens after selection is restored so that index-based lookups in the
@@ -127,15 +127,15 @@ namespace Alridor.Activities
             if (Activity == null || Activity.IsFinishing || !IsAdded) return;
             var adapter = new SelectBoltonAdapter(Context, listBoltOn);
 
-            var recyclerViewSandvine = View.FindViewById<RecyclerView>(Resource.Id.rvSelectBoltonForBuy);
+            var recyclerViewSelectBolton = View.FindViewById<RecyclerView>(Resource.Id.rvSelectBoltonForBuy);
             // Layout is reversed, so the last list item sits at the top; scrolling to Count-1
             // shows the start of the sorted list first.
             RecyclerView.LayoutManager mLayoutManager = new LinearLayoutManager(parentContext, LinearLayoutManager.Vertical, true);
-            recyclerViewSandvine.SetLayoutManager(mLayoutManager);
+            recyclerViewSelectBolton.SetLayoutManager(mLayoutManager);
 
-            recyclerViewSandvine.SetAdapter(adapter);
+            recyclerViewSelectBolton.SetAdapter(adapter);
             if (listBoltOn != null && listBoltOn.Any())
-                recyclerViewSandvine.ScrollToPosition(listBoltOn.Count() - 1);
+                recyclerViewSelectBolton.ScrollToPosition(listBoltOn.Count() - 1);
 
             // The argument is the adapter position, which equals the index into listBoltOn because
             // the adapter was built from this same list.
@@ -154,7 +154,7 @@ namespace Alridor.Activities
 
                     // Saving and restoring the layout state keeps the scroll position steady while
                     // several rows are redrawn.
-                    var recyclerViewState = recyclerViewSandvine.GetLayoutManager().OnSaveInstanceState();
+                    var recyclerViewState = recyclerViewSelectBolton.GetLayoutManager().OnSaveInstanceState();
 
                     if (listBoltOn[e].Selected)
                     {
@@ -184,9 +184,9 @@ namespace Alridor.Activities
 
                             if (indxesList.Any())
                             {
-                                foreach (var id in indxesList)
+                                foreach (var index in indxesList)
                                 {
-                                    adapter.NotifyItemChanged(id);
+                                    adapter.NotifyItemChanged(index);
                                 }
                             }
                         }
@@ -216,9 +216,9 @@ namespace Alridor.Activities
 
                             if (indxesList.Any())
                             {
-                                foreach (var id in indxesList)
+                                foreach (var index in indxesList)
                                 {
-                                    adapter.NotifyItemChanged(id);
+                                    adapter.NotifyItemChanged(index);
                                 }
                             }
                         }
@@ -226,7 +226,7 @@ namespace Alridor.Activities
                     // The tapped row is redrawn last, after its conflicts have been updated.
                     adapter.NotifyItemChanged(e);
 
-                    recyclerViewSandvine.GetLayoutManager().OnRestoreInstanceState(recyclerViewState);
+                    recyclerViewSelectBolton.GetLayoutManager().OnRestoreInstanceState(recyclerViewState);
 
                 }
 

@@ -67,16 +67,16 @@ namespace Alridor.Activities
 
                 parentContext = Activity;
 
-                var lblName = view.FindViewById<TextView>(Resource.Id.textView17);
-                lblName.Typeface = MyApp.IRANSans;
-                var lblMobileNumber = view.FindViewById<TextView>(Resource.Id.textView24);
-                lblMobileNumber.Typeface = MyApp.IRANSans;
-                var lblDate = view.FindViewById<TextView>(Resource.Id.textView119);
-                lblDate.Typeface = MyApp.IRANSans;
+                var lblStepService = view.FindViewById<TextView>(Resource.Id.textView17);
+                lblStepService.Typeface = MyApp.IRANSans;
+                var lblStepEnergy = view.FindViewById<TextView>(Resource.Id.textView24);
+                lblStepEnergy.Typeface = MyApp.IRANSans;
+                var lblStepPayment = view.FindViewById<TextView>(Resource.Id.textView119);
+                lblStepPayment.Typeface = MyApp.IRANSans;
                 var lblFullName = view.FindViewById<TextView>(Resource.Id.lblFullName);
                 lblFullName.Typeface = MyApp.IRANSans;
-                var txtSelectedService = view.FindViewById<TextView>(Resource.Id.textView1);
-                txtSelectedService.Typeface = MyApp.IRANSans;
+                var btnNextStep = view.FindViewById<TextView>(Resource.Id.textView1);
+                btnNextStep.Typeface = MyApp.IRANSans;
                 var btnFilter = view.FindViewById<FloatingActionButton>(Resource.Id.btnFilterService);
                 // Any earlier filter dialog is removed first, so only one instance carries the
                 // "filterservice" tag.
@@ -112,8 +112,8 @@ namespace Alridor.Activities
 
 
 
-                if (txtSelectedService != null)
-                    txtSelectedService.Click += (a, b) =>
+                if (btnNextStep != null)
+                    btnNextStep.Click += (a, b) =>
                     {
                         if (!IsResumed || IsRemoving) return;
                         // Add-ons are skipped and the user goes straight to review when they are
@@ -126,12 +126,12 @@ namespace Alridor.Activities
                             if (!((Home)Activity).SupportFragmentManager.
                                                     PopBackStackImmediate("ReviewPurchase", 0))
                             {
-                                var selectService = new ReviewPurchase();
+                                var reviewPurchase = new ReviewPurchase();
                                 Bundle args = new Bundle();
 
-                                selectService.Arguments = args;
+                                reviewPurchase.Arguments = args;
                                 var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                                fragmentTransaction.Replace(Resource.Id.content_frame, selectService).AddToBackStack("ReviewPurchase").Commit();
+                                fragmentTransaction.Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
 
 
                             }
@@ -141,12 +141,12 @@ namespace Alridor.Activities
                         if (!((Home)Activity).SupportFragmentManager.
                                         PopBackStackImmediate("SelectBolton", 0))
                         {
-                            var selectService = new SelectBolton();
+                            var selectBolton = new SelectBolton();
                             Bundle args = new Bundle();
 
-                            selectService.Arguments = args;
+                            selectBolton.Arguments = args;
                             var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                            fragmentTransaction.Replace(Resource.Id.content_frame, selectService).AddToBackStack("SelectBolton").Commit();
+                            fragmentTransaction.Replace(Resource.Id.content_frame, selectBolton).AddToBackStack("SelectBolton").Commit();
 
 
                         }
@@ -256,14 +256,14 @@ namespace Alridor.Activities
                         }
                     }
 
-                    foreach (var hsa in listService)
+                    foreach (var service in listService)
                     {
                         // With a filter applied nothing is preselected, which matches the cart
                         // service having just been removed.
                         if (filterCriteria != null && !filterCriteria.Filter)
-                            hsa.Selected = ShoppingCartData.IsServiceSelected(hsa.Id);
+                            service.Selected = ShoppingCartData.IsServiceSelected(service.Id);
                         else
-                            hsa.Selected = false;
+                            service.Selected = false;
                     }
 
                     if (listService != null && listService.Any())
@@ -328,13 +328,13 @@ namespace Alridor.Activities
 
             var adapter = new SelectServiceAdapter(Context, listService);
 
-            var recyclerViewSandvine = View.FindViewById<RecyclerView>(Resource.Id.rvSelectService);
+            var recyclerViewSelectService = View.FindViewById<RecyclerView>(Resource.Id.rvSelectService);
             RecyclerView.LayoutManager mLayoutManager = new LinearLayoutManager(parentContext, LinearLayoutManager.Vertical, true);
-            recyclerViewSandvine.SetLayoutManager(mLayoutManager);
+            recyclerViewSelectService.SetLayoutManager(mLayoutManager);
 
-            recyclerViewSandvine.SetAdapter(adapter);
+            recyclerViewSelectService.SetAdapter(adapter);
             if (listService != null && listService.Any())
-                recyclerViewSandvine.ScrollToPosition(listService.Count() - 1);
+                recyclerViewSelectService.ScrollToPosition(listService.Count() - 1);
 
             // Single selection. Tapping an unselected item first clears and removes any other
             // selected item, so the basket holds at most one service.
@@ -347,7 +347,7 @@ namespace Alridor.Activities
                 var selectedItem = listService[e];
                 if (listService[e] != null)
                 {
-                    var recyclerViewState = recyclerViewSandvine.GetLayoutManager().OnSaveInstanceState();
+                    var recyclerViewState = recyclerViewSelectService.GetLayoutManager().OnSaveInstanceState();
                     if (!listService[e].Selected)
                     {
                         int i = -1;
@@ -372,7 +372,7 @@ namespace Alridor.Activities
                     // instead of wiping it.
                     returnFromFilterPage = false;
                     filterCriteria.Filter = false;
-                    recyclerViewSandvine.GetLayoutManager().OnRestoreInstanceState(recyclerViewState);
+                    recyclerViewSelectService.GetLayoutManager().OnRestoreInstanceState(recyclerViewState);
 
                 }
 

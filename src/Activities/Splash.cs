@@ -104,7 +104,7 @@ namespace Alridor.Activities
 
                 bool hasConn;
                 bool status;
-                bool NewVesionForUpgrade = false;  
+                bool showDownloadLink = false;  
                 // Defaults that a non-empty server reply overrides; the force flag starts as true.
                 bool appNewVersionForceUpgrade = true; 
 
@@ -154,17 +154,17 @@ namespace Alridor.Activities
                 else
                 {
                     var loginName = utilityObj.RetrieveFromSharedPrefString("loginName", String.Empty);
-                    var savedHashedPass = utilityObj.RetrieveFromSharedPrefString("pass", String.Empty);
+                    var savedEncryptedPass = utilityObj.RetrieveFromSharedPrefString("pass", String.Empty);
                     bool isUserValid = false;
                     // The server check runs only when both a login name and a stored password
                     // exist; otherwise isUserValid stays false and the user ends at Login.
-                    if (!string.IsNullOrWhiteSpace(loginName) && !string.IsNullOrWhiteSpace(savedHashedPass))
+                    if (!string.IsNullOrWhiteSpace(loginName) && !string.IsNullOrWhiteSpace(savedEncryptedPass))
                     {
                         try
                         {
                             // The stored value is the encrypted form that Login saved, so it is
                             // sent without encrypting it again.
-                            var tempPass = savedHashedPass;
+                            var tempPass = savedEncryptedPass;
                             // check saved user in server
                             var userValid = await serviceObj.ValidateUser(Resources.GetString(Resource.String.Commands_ValidateUser_URL),
                                 loginName, tempPass, androidID,
@@ -185,7 +185,7 @@ namespace Alridor.Activities
                     int versionCode = 0;
 
                     status = false;
-                    NewVesionForUpgrade = true;
+                    showDownloadLink = true;
 
                     JsonValue response = null;
                     try
@@ -202,7 +202,7 @@ namespace Alridor.Activities
                             versionName = (string)response["VersionName"];
                             versionCode = (int)response["VersionCode"];
                             appNewVersionForceUpgrade = (bool)response["ForceUpgrade"];
-                            NewVesionForUpgrade = (bool)response["ShowDownloadLink"];
+                            showDownloadLink = (bool)response["ShowDownloadLink"];
                             String newVersionMessage = (string)response["Message"];
 
                             // The prompt appears only when the server's code is higher: server 12
@@ -224,7 +224,7 @@ namespace Alridor.Activities
                                 }
 
                                 // Without ShowDownloadLink, the OK label and action stay unset.
-                                if (NewVesionForUpgrade)
+                                if (showDownloadLink)
                                 {
                                     parameters.btnOkLabel = "دریافت";
                                     parameters.btnOkAction = OpenNewVersionLink;

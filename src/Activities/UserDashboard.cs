@@ -776,12 +776,12 @@ namespace Alridor.Activities
 				if (!string.IsNullOrWhiteSpace(profileTrafficUsed) && !string.IsNullOrWhiteSpace(profileRemainTraffic))
 				{
 					double DivisionNumber = 1024;
-					if (double.TryParse(profileTrafficUsed, out double totalTraffic) && double.TryParse(profileRemainTraffic, out double remainTraffic))
+					if (double.TryParse(profileTrafficUsed, out double usedTraffic) && double.TryParse(profileRemainTraffic, out double remainTraffic))
 					{
 						// Stored traffic is in bytes. Used plus remaining gives the total, and
 						// dividing by 1024³ gives GB. Example: 5368709120 remaining bytes is 5.0
 						// GB.
-						double totalTrafficGB = (totalTraffic + remainTraffic) / (DivisionNumber * DivisionNumber * DivisionNumber);
+						double totalTrafficGB = (usedTraffic + remainTraffic) / (DivisionNumber * DivisionNumber * DivisionNumber);
 						double remainTrafficGB = (remainTraffic) / (DivisionNumber * DivisionNumber * DivisionNumber);					
 
 						if (totalTrafficGB < 0)
@@ -874,9 +874,9 @@ namespace Alridor.Activities
 			{				
 				Spinner spinUserList = View.FindViewById<Spinner>(Resource.Id.spinUserList);
 				// forces the spinner to close it's popup when clicking on delete
-				Java.Lang.Reflect.Method donktard = spinUserList.Class.GetDeclaredMethod("onDetachedFromWindow");
-				donktard.Accessible = true;
-				donktard.Invoke(spinUserList);
+				Java.Lang.Reflect.Method onDetachedFromWindow = spinUserList.Class.GetDeclaredMethod("onDetachedFromWindow");
+				onDetachedFromWindow.Accessible = true;
+				onDetachedFromWindow.Invoke(spinUserList);
 				
 				CustomDialogParameters parameters = new CustomDialogParameters();
 				parameters.title = "توجه";
