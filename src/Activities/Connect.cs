@@ -55,7 +55,6 @@ namespace Alridor.Activities
 
             var toolbar = (Android.Support.V7.Widget.Toolbar)FindViewById(Resource.Id.toolbarlayout_Toolbar);
             SetSupportActionBar(toolbar);
-            var mActionBar = this.SupportActionBar;
 
             loginName = util.RetrieveFromSharedPrefString("loginName", string.Empty);
             password = util.RetrieveFromSharedPrefString("pass", string.Empty);
@@ -220,9 +219,8 @@ namespace Alridor.Activities
                 try
                 {
                     var token = util.RetrieveFromSharedPrefString("tokenId", string.Empty);
-                    JsonValue validateRes = await service.ValidateUser(Resources.GetString(Resource.String.urlActionUserIsValid2), loginName,
+                    isUserValid = (bool)await service.ValidateUser(Resources.GetString(Resource.String.urlActionUserIsValid2), loginName,
                         strEncryptedPassExt, deviceId, token);
-                    isUserValid = (bool)validateRes;
                 }
                 catch { }
 

@@ -89,7 +89,6 @@ namespace Alridor.Activities
                 layoutUsageDetail.Visibility = ViewStates.Gone;
 
 
-                Services services = new Services();
                 var fromDate = DateTime.Now;
                 var toDate = DateTime.Now;
                 switch (ReportType)
@@ -230,8 +229,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -246,8 +244,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -277,8 +274,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -295,8 +291,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -312,8 +307,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -337,8 +331,7 @@ namespace Alridor.Activities
                             messageAlert.SetPositiveButton("بستن", (senderAlert, args) =>
                             {
                             });
-                            Dialog diag = messageAlert.Create();
-                            diag.Show();
+                            messageAlert.Create().Show();
                         }
                         return;
                     }
@@ -411,8 +404,7 @@ namespace Alridor.Activities
                     {
                     });
 
-                    Dialog diag = messageAlert.Create();
-                    diag.Show();
+                    messageAlert.Create().Show();
                 }
             }
             else

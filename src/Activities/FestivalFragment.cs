@@ -284,7 +284,6 @@ namespace Alridor.Activities
 
                 // The handler fires with the tapped adapter position; a denied add-on ignores taps
                 // until whatever denied it is deselected.
-                var promotion = listBoltOn[e];
                 if (listBoltOn[e] != null && !listBoltOn[e].Denied)
                 {
                     if (listBoltOn[e].Selected)
@@ -394,7 +393,6 @@ namespace Alridor.Activities
             adapter.eventHandler += (object sender, int e) =>
             {
               
-                var promotion = listTopUp[e];
 
                 if (listTopUp[e] != null)
                 {
@@ -473,7 +471,6 @@ namespace Alridor.Activities
                 if (listService == null || !listService.Any())
                     return;
 
-                var promotion = listService[e];
 
                 if (listService[e] != null)
                 {

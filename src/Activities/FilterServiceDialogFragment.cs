@@ -47,8 +47,7 @@ namespace Alridor.Activities
         }
         public static FilterServiceDialogFragment NewInstance(Bundle bundle)
         {
-            var fragment = new FilterServiceDialogFragment { Arguments = bundle };
-            return fragment;
+            return new FilterServiceDialogFragment { Arguments = bundle };
         }
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)

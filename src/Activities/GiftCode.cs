@@ -81,7 +81,6 @@ namespace Alridor.Activities
                     }
 
                     var jsrvc = new Services();
-                    var utility = new Utility();
                     JsonValue activateGiftCodeResult;
                     // Kept for the finally block, as the fragment may be detached by then.
                     var home = (Home)Activity;

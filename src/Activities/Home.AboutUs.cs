@@ -124,7 +124,6 @@ namespace Alridor.Activities
                     catch { }
 
                     var service = new Services();
-                    var util = new Classes.Utility();
                     JsonValue res = null;
                     // Kept for the finally block, as the fragment may be detached by then.
                     var home = (Home)Activity;

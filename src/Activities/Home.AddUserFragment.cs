@@ -49,7 +49,6 @@ namespace Alridor.Activities
             txtFaq.Typeface = MyApp.IRANSans;
             txtFaq.PaintFlags = PaintFlags.UnderlineText | PaintFlags.AntiAlias;
 
-            var util = new Utility();
             var service = new Alridor.Classes.Services();
 
             btnOk.Click += new EventHandler(async (a, b) =>
@@ -77,7 +76,7 @@ namespace Alridor.Activities
                     parameters.btnCancelActionParams = null;
                     parameters.btnOkActionParams = null;
 
-                    dialog = new CustomDialog((Activity)Activity, parameters);
+                    dialog = new CustomDialog(Activity, parameters);
                     dialog.Show();
                 }
                 else
@@ -132,7 +131,7 @@ namespace Alridor.Activities
                             parameters.btnOkAction = new DialogActionMethod(ClosePage);
                             parameters.btnOkActionParams = null;
 
-                            dialog = new CustomDialog((Activity)Activity, parameters);
+                            dialog = new CustomDialog(Activity, parameters);
                             dialog.Show();
                         }
                     }
@@ -161,7 +160,7 @@ namespace Alridor.Activities
                         parameters.btnCancelActionParams = null;
                         parameters.btnOkActionParams = null;
 
-                        dialog = new CustomDialog((Activity)Activity, parameters);
+                        dialog = new CustomDialog(Activity, parameters);
                         dialog.Show();
                     }
                 }

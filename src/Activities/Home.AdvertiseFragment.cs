@@ -36,7 +36,7 @@ namespace Alridor.Activities
 
             var img = (FFImageLoading.Views.ImageViewAsync)view.FindViewById(Resource.Id.ADmarquee_image);
             ImageService.Instance.LoadUrl(_banner.Image,
-                new TimeSpan?(TimeSpan.FromHours(3.0)))
+                TimeSpan.FromHours(3.0))
                    .Into(img);
 
             img.Click += (object o, EventArgs e) =>

@@ -85,7 +85,7 @@ namespace Alridor.Activities
             progressBar1 = FindViewById<ImageView>(Resource.Id.progressBar1);
 
             FFImageLoading.ImageService.Instance.LoadCompiledResource("loading_progress")
-               .Into((progressBar1));
+               .Into(progressBar1);
 
             Utility util = new Utility();
             Services service = new Services();

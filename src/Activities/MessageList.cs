@@ -59,7 +59,6 @@ namespace Alridor.Activities
                 lblNoDataFound.Typeface = MyApp.IRANSans;
 
                 lblNoDataFound.Visibility = ViewStates.Gone;
-                var utility = new Utility();
                 ListView listView = view.FindViewById<ListView>(Resource.Id.lstMessage);
                 listView.ItemClick += OnListMessageItemClick;
 
@@ -90,7 +89,6 @@ namespace Alridor.Activities
             if (string.IsNullOrWhiteSpace(item.messageBody))
             {
                 var jsrvc = new Services();
-                var utility = new Utility();
                 JsonValue readMessage;
                 // Kept for the finally block, as the fragment may be detached by then.
                 var home = (Home)Activity;

@@ -110,8 +110,7 @@ namespace Alridor.Activities
                     {
                         return;
                     });
-                    var dialog1 = alert.Create();
-                    dialog1.Show();
+                    alert.Create().Show();
                 }
 
                 Services service = new Services();

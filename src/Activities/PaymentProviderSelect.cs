@@ -189,8 +189,7 @@ namespace Alridor.Activities
                             {
                                 return;
                             });
-                            var dialog1 = alert.Create();
-                            dialog1.Show();
+                            alert.Create().Show();
                         }
                         return;
                     }
@@ -217,8 +216,7 @@ namespace Alridor.Activities
                             {
                                 return;
                             });
-                            var dialog1 = alert.Create();
-                            dialog1.Show();
+                            alert.Create().Show();
                         }
                     }
                     else
@@ -290,8 +288,7 @@ namespace Alridor.Activities
                                 {
                                     return;
                                 });
-                                var dialog1 = alert.Create();
-                                dialog1.Show();
+                                alert.Create().Show();
                             }
                         }
 
@@ -348,8 +345,7 @@ namespace Alridor.Activities
                 {
                     return;
                 });
-                var dialog1 = alert.Create();
-                dialog1.Show();
+                alert.Create().Show();
             }
 
             return false;
@@ -547,8 +543,7 @@ namespace Alridor.Activities
                         {
                             return;
                         });
-                        var dialog1 = alert.Create();
-                        dialog1.Show();
+                        alert.Create().Show();
                     }
                 }
                 else if (Activity != null && !Activity.IsFinishing)
@@ -569,7 +564,7 @@ namespace Alridor.Activities
         {
             try
             {
-                PackageInfo mPackageInfo = Android.App.Application.Context.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Activities);
+                Android.App.Application.Context.PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Activities);
                 return true;
             }
             catch

@@ -66,8 +66,6 @@ namespace Alridor.Activities
 
             if (Activity != null && !Activity.IsFinishing)
             {
-                Utility util = new Utility();
-
                 LinearLayout linearLayout_loading = view.FindViewById<LinearLayout>(Resource.Id.linearLayout_loading);
                 LinearLayout ll_updated_content = view.FindViewById<LinearLayout>(Resource.Id.ll_updated_content);
                 linearLayout_loading.Visibility = ViewStates.Gone;
@@ -130,10 +128,6 @@ namespace Alridor.Activities
                 TextView txtHeader = view.FindViewById<TextView>(Resource.Id.txtHeader);
                 Utility util = new Utility();
 
-                // The start and end dates are computed here but are not passed to the service call
-                // below.
-                DateTime startDate = System.DateTime.Now.AddYears(-1);
-                DateTime endDate = System.DateTime.Now;
                 // callAlways goes to the service as its last argument. It is set when a stored
                 // flag asks for a refresh, or when the live-update stamp below is recent.
                 bool callAlways = util.RetrieveFromSharedPrefBool("updateReceiptReport", false);

@@ -84,8 +84,6 @@ namespace Alridor.Activities
                 TextView btnQuotaWheelUsage = v.FindViewById<TextView>(Resource.Id.txvQuotaWheelUsage);
                 btnQuotaWheelUsage.Typeface = MyApp.IRANSans;
 
-                // objUtility is created but not used anywhere in this method.
-                Utility objUtility = new Utility();
                 ImageView imgbtnQuotaWheelUsage = v.FindViewById<ImageView>(Resource.Id.imgbtnQuotaWheelUsage);
                 ImageView imgbtnUsageReportTwoDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportTwoDay);
                 ImageView imgbtnUsageReportSevenDay = v.FindViewById<ImageView>(Resource.Id.imgbtnUsageReportSevenDay);
@@ -181,10 +179,9 @@ namespace Alridor.Activities
             // other text means the section is off, and that text is shown to the user instead of
             // the report. All three usage entries check SectionName.UsageReport, so they are
             // enabled or disabled together.
-            string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             // Only the latest result is kept in activeSectionMessage. Every click overwrites it
             // before it is read, so an earlier click's message is never shown again.
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 // The await may finish after the user has left the screen. The dialog is shown
@@ -228,8 +225,7 @@ namespace Alridor.Activities
         private async Task ReportSevenDayAsync()
         {
             Utility utility = new Utility();
-            string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
@@ -261,8 +257,7 @@ namespace Alridor.Activities
         private async Task ReportSelectedDateAsync()
         {
             Utility utility = new Utility();
-            string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.UsageReport.ToString());
             if (!string.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
@@ -296,8 +291,7 @@ namespace Alridor.Activities
             Utility utility = new Utility();
             // The payment entries check SectionName.PaymentReport, so the last, five and ten
             // reports are enabled or disabled together, separately from the usage reports.
-            String userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
@@ -334,8 +328,7 @@ namespace Alridor.Activities
         private async Task reportLastFiveAsync()
         {
             Utility utility = new Utility();
-            string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)
@@ -367,8 +360,7 @@ namespace Alridor.Activities
         private async Task reportLastTenAsync()
         {
             Utility utility = new Utility();
-            string userMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
-            activeSectionMessage = userMessage;
+            activeSectionMessage = await utility.GetSectionActiveState(Resources.GetString(Resource.String.urlGetMessage), SectionName.PaymentReport.ToString());
             if (!String.IsNullOrWhiteSpace(activeSectionMessage) || Activity == null || Activity.IsFinishing)
             {
                 if (Activity != null && !Activity.IsFinishing)

@@ -55,8 +55,7 @@ namespace Alridor.Activities
                         Bundle args = new Bundle();
 
                         reviewPurchase.Arguments = args;
-                        var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                        fragmentTransaction.Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
+                        ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
                     }
 
                 };
@@ -144,8 +143,6 @@ namespace Alridor.Activities
                 if (Activity == null || Activity.IsFinishing || View == null || View.Context == null || !IsAdded || Context == null)
                     return;
                 if (listBoltOn == null || !listBoltOn.Any()) return;
-
-                var selectedItem = listBoltOn[e];
 
                 // A denied add-on ignores taps entirely; it can only be re-enabled by deselecting
                 // the add-on that denied it.

@@ -130,8 +130,7 @@ namespace Alridor.Activities
                                 Bundle args = new Bundle();
 
                                 reviewPurchase.Arguments = args;
-                                var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                                fragmentTransaction.Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
+                                ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, reviewPurchase).AddToBackStack("ReviewPurchase").Commit();
 
 
                             }
@@ -145,8 +144,7 @@ namespace Alridor.Activities
                             Bundle args = new Bundle();
 
                             selectBolton.Arguments = args;
-                            var fragmentTransaction = ((Home)Activity).SupportFragmentManager.BeginTransaction();
-                            fragmentTransaction.Replace(Resource.Id.content_frame, selectBolton).AddToBackStack("SelectBolton").Commit();
+                            ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, selectBolton).AddToBackStack("SelectBolton").Commit();
 
 
                         }
@@ -344,7 +342,6 @@ namespace Alridor.Activities
                     return;
                 if (listService == null || !listService.Any()) return;
 
-                var selectedItem = listService[e];
                 if (listService[e] != null)
                 {
                     var recyclerViewState = recyclerViewSelectService.GetLayoutManager().OnSaveInstanceState();

@@ -150,7 +150,6 @@ namespace Alridor.Activities
                 if (Activity == null || Activity.IsFinishing || View == null || View.Context == null || !IsAdded || Context == null) { return; }
 
                 if (listTopUp == null || !listTopUp.Any()) { return; }
-                var item = listTopUp[e];
                 if (listTopUp[e] != null)
                 {
                     // The scroll state is saved before the rows change and restored afterwards, so

@@ -50,7 +50,6 @@ namespace Alridor.Activities
         {
             base.OnCreate(bundle);
             SetContentView(Resource.Layout.Splash);
-            var action = Intent?.Action;
             // Link data is stored before any navigation so a later screen can act on an app link;
             // it is null for a normal launch.
             TempValues.appLinksData = Intent?.Data;
@@ -67,7 +66,7 @@ namespace Alridor.Activities
                 _txtVersion.Text = "نسخه " + versionNumber;
 
                 // Get local version from package info manger
-                versionCode = (int)PackageManager.GetPackageInfo(PackageName, 0).VersionCode;
+                versionCode = PackageManager.GetPackageInfo(PackageName, 0).VersionCode;
             }
             catch { }
 
@@ -103,7 +102,6 @@ namespace Alridor.Activities
                 utilityObj.SaveToSharedPref("VersionCode", versionCode);
 
                 bool hasConn;
-                bool status;
                 bool showDownloadLink = false;  
                 // Defaults that a non-empty server reply overrides; the force flag starts as true.
                 bool appNewVersionForceUpgrade = true; 
@@ -164,10 +162,9 @@ namespace Alridor.Activities
                         {
                             // The stored value is the encrypted form that Login saved, so it is
                             // sent without encrypting it again.
-                            var tempPass = savedEncryptedPass;
                             // check saved user in server
                             var userValid = await serviceObj.ValidateUser(Resources.GetString(Resource.String.Commands_ValidateUser_URL),
-                                loginName, tempPass, androidID,
+                                loginName, savedEncryptedPass, androidID,
                                 utilityObj.RetrieveFromSharedPrefString("tokenId", string.Empty));
                             // If the call or this cast throws, the empty catch leaves isUserValid
                             // false.
@@ -184,7 +181,6 @@ namespace Alridor.Activities
                     // for the installed code.
                     int versionCode = 0;
 
-                    status = false;
                     showDownloadLink = true;
 
                     JsonValue response = null;
@@ -306,10 +302,9 @@ namespace Alridor.Activities
         // other exception propagates to the caller, where LoadData's outer catch absorbs it.
         public bool IsAppInstalled(string packageName)
         {
-            var pm = this.PackageManager;
             try
             {
-                pm.GetPackageInfo(packageName, PackageInfoFlags.Activities);
+                PackageManager.GetPackageInfo(packageName, PackageInfoFlags.Activities);
                 return true;
             }
             catch (PackageManager.NameNotFoundException)

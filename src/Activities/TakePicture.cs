@@ -318,7 +318,6 @@ namespace Alridor.Activities
                         App.bitmap.Compress(Bitmap.CompressFormat.Jpeg, 90, stream);
                         fileContent = stream.ToArray();
                     }
-                    DateTime dtShamsi = DateTime.Now;
                     // The file name identifies the user and document type to the server.
                     var FileName = GetUploadFileName(loginName, imageType, ".jpg");
 

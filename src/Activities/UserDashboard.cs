@@ -408,8 +408,7 @@ namespace Alridor.Activities
 				if (!((Home)base.Activity).SupportFragmentManager.PopBackStackImmediate("SelectService", 0))
 				{
 					SelectService SelectServiceFragment = new SelectService();
-					Bundle SelectServiceFragmentArgument = new Bundle();
-					SelectServiceFragment.Arguments = SelectServiceFragmentArgument;
+					SelectServiceFragment.Arguments = new Bundle();
 					((Home)base.Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.content_frame, SelectServiceFragment).AddToBackStack("SelectService").Commit();
 				}
 			}
