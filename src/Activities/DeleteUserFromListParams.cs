@@ -3,7 +3,7 @@ namespace Alridor.Activities
     public class DeleteUserFromListParams
     {
         /// <summary>
-        /// Serialized under this exact lowercase name, so renaming changes the request's JSON key.
+        /// The saved account that the delete dialog removes from the list.
         /// </summary>
         public string loginName { get; set; }
     }

@@ -54,7 +54,6 @@ namespace Alridor.Activities
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             ((Home)Activity).SetSelectedMenuItem((int)Enums.MenuItem.notification);
-            //1 : Assign your View from Layout to variable
             var view = inflater.Inflate(Resource.Layout.NotificationStatus, container, false);
 
             TextView toolbar_title = view.FindViewById<TextView>(Resource.Id.toolbar_title);

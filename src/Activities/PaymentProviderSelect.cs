@@ -65,7 +65,6 @@ namespace Alridor.Activities
 
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            //1 : Assign your View from Layout to variable
             View view = inflater.Inflate(Resource.Layout.PaymentProvidersSelect, container, false);
             if (Activity != null && !Activity.IsFinishing)
             {
