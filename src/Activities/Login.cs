@@ -22,6 +22,7 @@ using Android.Text;
 
 using Alridor.Classes;
 using System.Json;
+using FFImageLoading;
 
 namespace Alridor.Activities
 {

@@ -104,16 +104,6 @@ namespace FFImageLoading.Views
 namespace FFImageLoading.Cache { public enum CacheType { All = 0, Memory = 1, Disk = 2, None = 3 } }
 namespace FFImageLoading.Extensions { public static class UnitsExtensions { } }
 
-namespace Android.Widget
-{
-    // FFImageLoading's Into/TryDispose also reachable from files that import only Android.Widget (generic, so never ambiguous).
-    public static class ImageLoadingExtensions
-    {
-        public static FFImageLoading.Work.IScheduledWork Into<T>(this FFImageLoading.Work.TaskParameter parameters, T imageView) where T : ImageView => FFImageLoading.TaskParameterPlatformExtensions.Into(parameters, imageView);
-        public static bool TryDispose<T>(this T obj) where T : ImageView => FFImageLoading.ObjectExtensions.TryDispose(obj);
-    }
-}
-
 namespace Firebase.Iid
 {
     public class FirebaseInstanceId : Java.Lang.Object
