@@ -317,16 +317,16 @@ namespace Alridor.Activities
             }
             try
             {
-                var intent2 = new Intent(Intent.ActionView);
+                var intent = new Intent(Intent.ActionView);
                 var httpsPath = Android.Net.Uri.Parse(url);
 
-                intent2.SetData(httpsPath);
+                intent.SetData(httpsPath);
 
                 // Without this check StartActivity would throw when no browser is installed. Here
                 // that case falls through to the error dialog instead.
-                if (intent2.ResolveActivity(context.PackageManager) != null)
+                if (intent.ResolveActivity(context.PackageManager) != null)
                 {
-                    StartActivity(intent2);
+                    StartActivity(intent);
                     return true;
                 }
             }

@@ -207,13 +207,13 @@ namespace Alridor.Activities
                 {
                     List<ReceiptReportViewModel> items = new List<ReceiptReportViewModel>();
 
-                    int count2 = jsonValue.Count;
+                    int receiptCount = jsonValue.Count;
 
                     // The forced-refresh flag is cleared only after a non-null response has
                     // arrived.
                     util.SaveToSharedPref("updateReceiptReport", false);
 
-                    for (int i = 0; i < count2; i++)
+                    for (int i = 0; i < receiptCount; i++)
                     {
                         ReceiptReportViewModel item = new ReceiptReportViewModel();
 

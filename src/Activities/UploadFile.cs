@@ -198,17 +198,16 @@ namespace Alridor.Activities
             // here is not applied to it.
             if (!(((Home)Activity).SupportFragmentManager.PopBackStackImmediate("TakePicture", 0)))
             {                
-                TakePicture frag1 = new TakePicture();
-                frag1.SetLoginName(loginName);
-                frag1.SetStrEncryptedPassExt(strEncryptedPassExt);
-                frag1.SetImageType(type);
+                TakePicture takePicture = new TakePicture();
+                takePicture.SetLoginName(loginName);
+                takePicture.SetStrEncryptedPassExt(strEncryptedPassExt);
+                takePicture.SetImageType(type);
 
                 // An empty arguments bundle is attached; all data travels through the setters
                 // above.
-                Bundle extraBundle = new Bundle();
-                frag1.Arguments = extraBundle;
+                takePicture.Arguments = new Bundle();
 
-                ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.mainFrameLayout, frag1)
+                ((Home)Activity).SupportFragmentManager.BeginTransaction().Replace(Resource.Id.mainFrameLayout, takePicture)
                     .AddToBackStack("TakePicture")
                     .Commit();
             }
