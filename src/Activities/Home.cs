@@ -517,7 +517,7 @@ namespace Alridor.Activities
         /// Fetches the message or notice list of the current account; a failure shows an error
         /// and gives null.
         /// </summary>
-        async Task<JsonValue> FetchList(int url, bool notifications)
+        async Task<JsonValue> FetchList(int urlResource, bool notifications)
         {
             Services service = new Services();
             JsonValue json;
@@ -525,9 +525,9 @@ namespace Alridor.Activities
             {
                 ShowProgressDialog("");
                 if (notifications)
-                    json = await service.GetUserNotificationList(Resources.GetString(url), loginName, strEncryptedPassExt);
+                    json = await service.GetUserNotificationList(Resources.GetString(urlResource), loginName, strEncryptedPassExt);
                 else
-                    json = await service.GetMessageList(Resources.GetString(url), loginName, strEncryptedPassExt);
+                    json = await service.GetMessageList(Resources.GetString(urlResource), loginName, strEncryptedPassExt);
             }
             catch (Exception)
             {

@@ -879,8 +879,8 @@ namespace Alridor.Activities
                             }
 
                             // Debt is shown only when Credit is negative. A positive Credit is
-                            // shown under the credit caption instead. If Credit is zero, or Debit
-                            // is negative, the row shows "-" with the debt caption, so the label
+                            // shown under the credit caption instead. If Credit is zero, or both
+                            // are negative, the row shows "-" with the debt caption, so the label
                             // always has one of the two captions.
                             if (shoppingBasketResult.ShoppingBasket.Debit >= 0 && shoppingBasketResult.ShoppingBasket.Credit < 0)
                             {
