@@ -104,7 +104,7 @@ namespace Alridor.Classes
 
 			// Byte values are divided by 1024 * 1024 to get whole megabytes, truncated. For
 			// example 5,767,168 bytes shows as 5 MB.
-			long maxValue = 1024;
+			long bytesPerKb = 1024;
 
 			var prgUsageData = view.FindViewById<ProgressBar>(Resource.Id.prgUsageData);
 			var prgUsageDays = view.FindViewById<ProgressBar>(Resource.Id.prgUsageDays);
@@ -112,16 +112,16 @@ namespace Alridor.Classes
 			itemName.Text = item.Description;
 
 
-			long totalQoata = 0;
-			long totalValue = 0;
+			long remainingQuota = 0;
+			long totalQuota = 0;
 
 			if (item.Name.Trim().ToUpper() == "QW_ZR_R_DYN")
 			{
-				itemUsageText.Text = (item.ZeroRatedQuotaUsage / (maxValue * maxValue)).ToString() + " MB مصرف شده";
+				itemUsageText.Text = (item.ZeroRatedQuotaUsage / (bytesPerKb * bytesPerKb)).ToString() + " MB مصرف شده";
 				// Zero-rated and unlimited items set both totals to 100, so the data bar is drawn
 				// full.
-				totalQoata = 100;
-				totalValue = 100;
+				remainingQuota = 100;
+				totalQuota = 100;
 			}
 			else {
 				if (item.IsRestricted)
@@ -129,34 +129,34 @@ namespace Alridor.Classes
 					// Negative or zero values are skipped, so a negative quota never reduces the
 					// totals and the bar falls back to 0.
 					if (item.TotalRemainingQuota > 0)
-						totalQoata += item.TotalRemainingQuota;
+						remainingQuota += item.TotalRemainingQuota;
 
 					if (item.TotalQuota > 0)
-						totalValue += item.TotalQuota;
+						totalQuota += item.TotalQuota;
 
-					itemUsageText.Text = (totalQoata / (maxValue * maxValue)).ToString() + " MB باقیمانده";
+					itemUsageText.Text = (remainingQuota / (bytesPerKb * bytesPerKb)).ToString() + " MB باقیمانده";
 				}
 				else {
 					itemUsageText.Text = "نامحدود";
-					totalQoata = 100;
-					totalValue = 100;
+					remainingQuota = 100;
+					totalQuota = 100;
 				}
 				if (item.Name.Trim().ToUpper() == "QW_GLBL_R_DYN" || item.Name.Trim().ToUpper() == "QW_TPP_M_DYN")
 				{
 					itemExtraUsage.Visibility = ViewStates.Visible;
 					// The figure is twice the remaining volume. For example 500 MB remaining shows
 					// 1000 MB here.
-					itemExtraUsage.Text = "حجم باقیمانده در صورت استفاده از ترافیک داخلی " + ((totalQoata * 2) / (maxValue * maxValue)) + " MB";
+					itemExtraUsage.Text = "حجم باقیمانده در صورت استفاده از ترافیک داخلی " + ((remainingQuota * 2) / (bytesPerKb * bytesPerKb)) + " MB";
 
 				}
 			}
 
 
-			if (totalValue > 0)
+			if (totalQuota > 0)
 			{
 				// Percentage remaining. For example 3 GB left of 4 GB gives 75. The multiplication
 				// is done in long before the cast, so large byte counts do not overflow int.
-				prgUsageData.Progress = (int)(totalQoata * 100 / totalValue);
+				prgUsageData.Progress = (int)(remainingQuota * 100 / totalQuota);
 				prgUsageData.Max = 100;
 			}
 			else {

@@ -24,12 +24,12 @@ namespace Alridor.Classes
 	class ReviewPurchaseBoltonsAdapterRecycle : RecyclerView.Adapter
 	{
 		public event EventHandler<int> eventHandler;
-		List<ReviewPurchaseViewModel> selectBoltonItemList;
+		List<ReviewPurchaseViewModel> reviewPurchaseItemList;
 
 		Context context;
-		public ReviewPurchaseBoltonsAdapterRecycle(Context context, List<ReviewPurchaseViewModel> selectBoltonItems)
+		public ReviewPurchaseBoltonsAdapterRecycle(Context context, List<ReviewPurchaseViewModel> reviewPurchaseItems)
 		{
-			this.selectBoltonItemList = selectBoltonItems;
+			this.reviewPurchaseItemList = reviewPurchaseItems;
 			this.context = context;
 		}
 		public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
@@ -42,7 +42,7 @@ namespace Alridor.Classes
 
 		public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder viewHolder, int position)
 		{
-			var item = selectBoltonItemList[position];
+			var item = reviewPurchaseItemList[position];
 
 
 			var currentViewHolder = viewHolder as ReviewPurchaseAdapterRecycleViewHolder;
@@ -84,7 +84,7 @@ namespace Alridor.Classes
 
 		public override int ItemCount
 		{
-			get { if (selectBoltonItemList == null) return 0; else return selectBoltonItemList.Count(); }
+			get { if (reviewPurchaseItemList == null) return 0; else return reviewPurchaseItemList.Count(); }
 		}
 
 
@@ -93,8 +93,8 @@ namespace Alridor.Classes
 			// Guards against a click arriving while the layout is changing, when the position is
 			// -1, and against empty entries.
 			if (position < 0) return;
-			if (selectBoltonItemList == null) return;
-			if (selectBoltonItemList[position] == null) return;
+			if (reviewPurchaseItemList == null) return;
+			if (reviewPurchaseItemList[position] == null) return;
 
 			if (eventHandler != null)
 			{

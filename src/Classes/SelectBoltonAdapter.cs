@@ -323,14 +323,14 @@ namespace Alridor.Classes
             if (string.IsNullOrWhiteSpace(text))
                 return;
             
-            AlertDialog.Builder alert1 = new AlertDialog.Builder(context);
-            alert1.SetTitle(title);
-            alert1.SetMessage(text);
+            AlertDialog.Builder alert = new AlertDialog.Builder(context);
+            alert.SetTitle(title);
+            alert.SetMessage(text);
             // The button handler is empty, so the dialog simply closes when the button is pressed.
-            alert1.SetPositiveButton("بستن", delegate
+            alert.SetPositiveButton("بستن", delegate
             {
             });
-            alert1.Show();
+            alert.Show();
         }
 
         private void ShowLink(string link)

@@ -135,7 +135,7 @@ namespace Alridor.Classes
 				if (item.Price.ValidationDate.HasValue)
 				{
 					var date = item.Price.ValidationDate.Value;
-					currentViewHolder.textTime.Text = "مهلت خرید: " + util.ConvertGeorgianDateToShamsi(date);
+					currentViewHolder.textTime.Text = "مهلت خرید: " + util.ConvertGregorianDateToShamsi(date);
 				}
 			}
 			else {

@@ -313,11 +313,11 @@ namespace Alridor.Classes
 
                     if (upgradeServiceResult.Services != null && upgradeServiceResult.Services.Any())
                     {
-                        foreach (ServiceSpec item2 in upgradeServiceResult.Services)
+                        foreach (ServiceSpec item in upgradeServiceResult.Services)
                         {
-                            if (item2.Price != null)
+                            if (item.Price != null)
                             {
-                                ServiceViewModel serviceViewModel = ServiceList.GetServiceViewModel(item2);
+                                ServiceViewModel serviceViewModel = ServiceList.GetServiceViewModel(item);
                                 if (serviceViewModel != null)
                                 {
                                     if (ServiceList.listUpgradeService == null)

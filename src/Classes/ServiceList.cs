@@ -24,7 +24,7 @@ namespace Alridor.Classes
     public static DateTime updateTime = DateTime.MinValue;
     public static DateTime userStateUpdateTime = DateTime.MinValue;
     static int cacheTimeHour = 3;
-    static int userStateCacheTimeHour = 3;
+    static int promotionCacheTimeHour = 3;
     static int userStateCacheTimeMinute = 15;
     public static string serviceResultLastMessage = "";
     public static string userStateServiceResultLastMessage = "";
@@ -343,7 +343,7 @@ namespace Alridor.Classes
         s.WorkflowId = svc.WorkflowId;
         s.SecondaryCode = svc.SecondaryCode;
 
-        var captionWithBandwidth = "-";
+        var speedUnit = "-";
         var ServiceSpeed = "";
         var ServiceTime = "";
         var ServiceTraffic = "";
@@ -397,7 +397,7 @@ namespace Alridor.Classes
               int h = 0;
               int.TryParse(value, out h);
              
-              captionWithBandwidth = "Kbps";
+              speedUnit = "Kbps";
               s.iServiceSpeed = h;
               s.iServiceSpeedKbps = h;
             }
@@ -417,7 +417,7 @@ namespace Alridor.Classes
         }
 
         s.ServiceSpeed = ServiceSpeed;
-        s.ServiceSpeedUnit = captionWithBandwidth;
+        s.ServiceSpeedUnit = speedUnit;
 
         // The caption uses the description texts, not the parsed numbers; missing specifications
         // leave blank gaps.
@@ -510,10 +510,10 @@ namespace Alridor.Classes
         s.SecondaryCode = topUp.SecondaryCode;
         if (topUp.Specifications != null && topUp.Specifications.Any())
         {
-          var boltonTypeTitle = topUp.Specifications.FirstOrDefault(r => r.SpecificationId == 7);
-          if (boltonTypeTitle != null)
+          var shortTitle = topUp.Specifications.FirstOrDefault(r => r.SpecificationId == 7);
+          if (shortTitle != null)
           {
-            s.ShortTitle = boltonTypeTitle.ValueDescription;
+            s.ShortTitle = shortTitle.ValueDescription;
           }
           var giftCaption = topUp.Specifications.FirstOrDefault(r => r.SpecificationId == 34);
           if (giftCaption != null)
@@ -618,9 +618,9 @@ namespace Alridor.Classes
 
     public static async Task<List<PromotionViewModel>> GetPromotionList(bool smallWidth, int[] imagePromotion, string GetUserFreeGiftLink, string FreeGiftImageDir, string GetBannersServiceUrl, string AlriDorSite)
     {
-      // Reuses the built list for userStateCacheTimeHour (3) hours, but only when it is non-empty,
+      // Reuses the built list for promotionCacheTimeHour (3) hours, but only when it is non-empty,
       // so an empty result is rebuilt on every call.
-      if (listPromotion != null && listPromotion.Any() && DateTime.Compare(listPromotionUpdateTime.AddHours(userStateCacheTimeHour), DateTime.Now) >= 0)
+      if (listPromotion != null && listPromotion.Any() && DateTime.Compare(listPromotionUpdateTime.AddHours(promotionCacheTimeHour), DateTime.Now) >= 0)
         return listPromotion;
 
       // Slots are shared in turn by bolt-ons, then top-ups, then services; gifts and banners are
@@ -802,7 +802,7 @@ namespace Alridor.Classes
     public static async Task<List<PromotionViewModel>> GetBannerList(bool smallWidth, string GetUserFreeGiftLink, string FreeGiftImageDir, string GetBannersServiceUrl, string AlriDorSite)
     {
       // Same 3 hour reuse rule as GetPromotionList, keyed on its own timestamp.
-      if (listBanner != null && listBanner.Any() && DateTime.Compare(listBannerUpdateTime.AddHours(userStateCacheTimeHour), DateTime.Now) >= 0)
+      if (listBanner != null && listBanner.Any() && DateTime.Compare(listBannerUpdateTime.AddHours(promotionCacheTimeHour), DateTime.Now) >= 0)
         return listBanner;
       listBanner = new List<PromotionViewModel>();
       List<PromotionViewModel> retval = new List<PromotionViewModel>();

@@ -138,7 +138,7 @@ namespace Alridor.Classes
             }
         }
 
-        public string ConvertGeorgianDateToShamsi(DateTime date)
+        public string ConvertGregorianDateToShamsi(DateTime date)
         {
             var pc = new PersianCalendar();
             return string.Format("{0:0000}/{1:00}/{2:00}", pc.GetYear(date), pc.GetMonth(date), pc.GetDayOfMonth(date));
