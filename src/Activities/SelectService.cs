@@ -317,9 +317,9 @@ namespace Alridor.Activities
 
             if (!IsResumed || IsRemoving) return;
 
-            // Status 2 turns add-ons off for the session; the select-service button then goes
+            // NoTraffic turns add-ons off for the session; the select-service button then goes
             // straight to review.
-            if (userState != null && userState.Status == 2)
+            if (userState != null && userState.Status == (int)Enums.TypeUserStateStatus.NoTraffic)
             {
                 ServiceList.setIsBoltonEnable(false);
             }

@@ -163,7 +163,7 @@ namespace Alridor.Activities
                 // camera returns.
                 App._file = _file;
                 Android.Net.Uri uri;
-                if ((int)Android.OS.Build.VERSION.SdkInt > 19)
+                if (Android.OS.Build.VERSION.SdkInt > Android.OS.BuildVersionCodes.Kitkat)
                 {
                     uri = Android.Support.V4.Content.FileProvider.GetUriForFile(Application.Context, "com.alridor.myalridor.fileprovider", _file);
                 }

@@ -95,7 +95,7 @@ namespace Alridor.Classes
 
             using (NotificationManager notificationManager = (NotificationManager)GetSystemService(Context.NotificationService))
             {
-                if ((int)Build.VERSION.SdkInt < 26)
+                if (Build.VERSION.SdkInt < BuildVersionCodes.O)
                 {
                     Notification.Builder notificationBuilder = new Notification.Builder(this)
                          .SetContentTitle("Contoso")

@@ -151,9 +151,9 @@ namespace Alridor.Classes
                     // same way, which keeps the row numbers aligned.
                     if (spec.SpecificationId != 6)
                     {
-                        // DataTypes 3, 4 and 5 show only the description. Any other type shows
+                        // Boolean, Link and Popup show only the description. Any other type shows
                         // "description: value", for example "Speed: 8 Mbps".
-                        if ((spec.DataType == 4) || (spec.DataType == 5) || (spec.DataType == 3))
+                        if ((spec.DataType == (int)Enums.SpecificationDataType.Link) || (spec.DataType == (int)Enums.SpecificationDataType.Popup) || (spec.DataType == (int)Enums.SpecificationDataType.Boolean))
                             specTypes.Add(new SpecType() { caption = spec.SpecificationDescription, type = spec.DataType });
                         else
                             specTypes.Add(new SpecType() { caption = spec.SpecificationDescription + ": " + spec.ValueDescription, type = spec.DataType });
@@ -174,7 +174,7 @@ namespace Alridor.Classes
                 {
                     case 1:
                         holder.textServiceFeature1.Text = spec.caption;
-                        if ((spec.type == 4) || (spec.type == 5))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Link) || (spec.type == (int)Enums.SpecificationDataType.Popup))
                         {
                             holder.textServiceFeature1.PaintFlags = PaintFlags.UnderlineText | PaintFlags.AntiAlias;
                             holder.imageServiceFeature1Checkedgreen.Visibility = ViewStates.Invisible;
@@ -184,7 +184,7 @@ namespace Alridor.Classes
                             holder.textServiceFeature1.PaintFlags = PaintFlags.AntiAlias;
                             holder.imageServiceFeature1Checkedgreen.Visibility = ViewStates.Visible;
                         }
-                        if ((spec.type == 5) || (spec.type == 4))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Popup) || (spec.type == (int)Enums.SpecificationDataType.Link))
                             holder.textServiceFeature1.SetTextColor(Color.DarkRed);
                         else
                             holder.textServiceFeature1.SetTextColor(def);
@@ -194,7 +194,7 @@ namespace Alridor.Classes
 
                     case 2:
                         holder.textServiceFeature2.Text = spec.caption;
-                        if ((spec.type == 4) || (spec.type == 5))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Link) || (spec.type == (int)Enums.SpecificationDataType.Popup))
                         {
                             holder.textServiceFeature2.PaintFlags = PaintFlags.UnderlineText | PaintFlags.AntiAlias;
                             holder.imageServiceFeature2Checkedgreen.Visibility = ViewStates.Invisible;
@@ -204,7 +204,7 @@ namespace Alridor.Classes
                             holder.textServiceFeature2.PaintFlags = PaintFlags.AntiAlias;
                             holder.imageServiceFeature2Checkedgreen.Visibility = ViewStates.Visible;
                         }
-                        if ((spec.type == 5) || (spec.type == 4))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Popup) || (spec.type == (int)Enums.SpecificationDataType.Link))
                             holder.textServiceFeature2.SetTextColor(Color.DarkRed);
                         else
                             holder.textServiceFeature2.SetTextColor(def);
@@ -214,7 +214,7 @@ namespace Alridor.Classes
 
                     case 3:
                         holder.textServiceFeature3.Text = spec.caption;
-                        if ((spec.type == 4) || (spec.type == 5))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Link) || (spec.type == (int)Enums.SpecificationDataType.Popup))
                         {
                             holder.textServiceFeature3.PaintFlags = PaintFlags.UnderlineText | PaintFlags.AntiAlias;
                             holder.imageServiceFeature3Checkedgreen.Visibility = ViewStates.Invisible;
@@ -224,7 +224,7 @@ namespace Alridor.Classes
                             holder.textServiceFeature3.PaintFlags = PaintFlags.AntiAlias;
                             holder.imageServiceFeature3Checkedgreen.Visibility = ViewStates.Visible;
                         }
-                        if ((spec.type == 5) || (spec.type == 4))
+                        if ((spec.type == (int)Enums.SpecificationDataType.Popup) || (spec.type == (int)Enums.SpecificationDataType.Link))
                             holder.textServiceFeature3.SetTextColor(Color.DarkRed);
                         else
                             holder.textServiceFeature3.SetTextColor(def);
@@ -274,8 +274,8 @@ namespace Alridor.Classes
         }
 
         /// <summary>
-        /// specIndex is the 1-based feature row that was tapped. Only DataType 4, which opens Value
-        /// as a URI, and DataType 5, which shows a popup titled with the description and holding
+        /// specIndex is the 1-based feature row that was tapped. Only Link, which opens Value
+        /// as a URI, and Popup, which shows a popup titled with the description and holding
         /// Value, do anything.
         /// </summary>
         public void clickSpecEvent(int position, int specIndex)
@@ -300,12 +300,12 @@ namespace Alridor.Classes
 
                         if (bolton.Specifications != null && bolton.Specifications[specIndex - 1] != null)
                         {
-                            if (bolton.Specifications[specIndex - 1].DataType == 4)
+                            if (bolton.Specifications[specIndex - 1].DataType == (int)Enums.SpecificationDataType.Link)
                             {
                                 link = bolton.Specifications[specIndex - 1].Value;
                                 ShowLink(link);
                             }
-                            else if (bolton.Specifications[specIndex - 1].DataType == 5)
+                            else if (bolton.Specifications[specIndex - 1].DataType == (int)Enums.SpecificationDataType.Popup)
                             {
                                 title = bolton.Specifications[specIndex - 1].SpecificationDescription;
                                 text = bolton.Specifications[specIndex - 1].Value;

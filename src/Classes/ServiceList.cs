@@ -128,7 +128,7 @@ namespace Alridor.Classes
     }
 
     /// <summary>
-    /// With a selected service and a user state that is missing or has Status 1, only the bolt-ons
+    /// With a selected service and a user state that is missing or NoContract, only the bolt-ons
     /// listed on that service are returned, looked up in listAllBoltOn; otherwise the general
     /// cached listBoltOn is used.
     /// </summary>
@@ -138,7 +138,7 @@ namespace Alridor.Classes
       UserState us = await ServiceList.getUserState();
       if (service != null)
       {
-        if (us == null || us.Status == 1)
+        if (us == null || us.Status == (int)Enums.TypeUserStateStatus.NoContract)
         {
           if (service.BoltOnIds != null && service.BoltOnIds.Any())
           {
