@@ -42,8 +42,7 @@ namespace Alridor.Classes
                     encrypted = InMemoryCrypt(buffer, encryptor);
                 }
 
-                var text = Convert.ToBase64String(encrypted);
-                textToReturn = text;
+                textToReturn = Convert.ToBase64String(encrypted);
             }
 
             // return

@@ -20,7 +20,6 @@ namespace Alridor.Classes
     {
         public override void OnMessageReceived(RemoteMessage remoteMessage)
         {
-            var from = remoteMessage.From;            
             var message = remoteMessage.Data["message"];
 
 
@@ -30,8 +29,7 @@ namespace Alridor.Classes
                 var receivedCount = util.RetrieveFromSharedPrefInt("ReceivedPushNotificationCount");
                 receivedCount += 1;
                 Badge b = new Badge(this);
-                IBadger badgerr = b.getBadger(this);
-                badgerr.executeBadge(receivedCount);
+                b.getBadger(this).executeBadge(receivedCount);
                 util.SaveToSharedPref("ReceivedPushNotificationCount", receivedCount);
             }
             catch (Exception)

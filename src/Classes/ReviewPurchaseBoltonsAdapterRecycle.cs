@@ -34,10 +34,8 @@ namespace Alridor.Classes
 		}
 		public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 		{
-			var itemView = Resource.Layout.ReviewPurchaseBoltonsItem;
-
 			// Every row uses one layout and passes clickEvent as the delete callback.
-			return new ReviewPurchaseAdapterRecycleViewHolder(LayoutInflater.From(parent.Context).Inflate(itemView, parent, false), clickEvent);
+			return new ReviewPurchaseAdapterRecycleViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.ReviewPurchaseBoltonsItem, parent, false), clickEvent);
 		}
 
 		public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder viewHolder, int position)

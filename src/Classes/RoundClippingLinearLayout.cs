@@ -51,7 +51,7 @@ namespace Alridor.Classes
 			{
 				// The clip rectangle exists only after the first layout. DispatchDraw depends on
 				// this having run.
-				rect = new RectF(0.0f, 0.0f, (float)w, (float)h);
+				rect = new RectF(0.0f, 0.0f, w, h);
 			}
 		}
 

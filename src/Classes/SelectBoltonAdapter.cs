@@ -65,8 +65,7 @@ namespace Alridor.Classes
 
             // The holder receives the adapter's clickSpecEvent and clickEvent methods as its two
             // callbacks.
-            var vh = new SelectBoltonAdapterViewHolder(itemView, clickSpecEvent, clickEvent);
-            return vh;
+            return new SelectBoltonAdapterViewHolder(itemView, clickSpecEvent, clickEvent);
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder viewHolder, int position)
@@ -342,8 +341,7 @@ namespace Alridor.Classes
             // the URI, so the tap silently does nothing.
             try
             {
-                Intent browserIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(link));
-                context.StartActivity(browserIntent);
+                context.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse(link)));
             }
             catch
             {

@@ -33,10 +33,7 @@ namespace Alridor.Classes
 		}
 		public override Android.Support.V7.Widget.RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
 		{
-			//Setup your layout here
-			var itemView = Resource.Layout.selectBoltonItem;
-
-			return new SelectTopUpAdapterViewHolder(LayoutInflater.From(parent.Context).Inflate(itemView, parent, false), clickEvent);
+			return new SelectTopUpAdapterViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.selectBoltonItem, parent, false), clickEvent);
 		}
 
 		public override void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder viewHolder, int position)
@@ -134,8 +131,7 @@ namespace Alridor.Classes
 
 				if (item.Price.ValidationDate.HasValue)
 				{
-					var date = item.Price.ValidationDate.Value;
-					currentViewHolder.textTime.Text = "مهلت خرید: " + util.ConvertGregorianDateToShamsi(date);
+					currentViewHolder.textTime.Text = "مهلت خرید: " + util.ConvertGregorianDateToShamsi(item.Price.ValidationDate.Value);
 				}
 			}
 			else {

@@ -31,7 +31,6 @@ namespace Alridor.Classes
 
         private void init(Context context)
         {
-            Android.Content.Res.Resources resources = context.Resources;
             paint = new Paint();
             paint.Color = new Color(200, 40, 40);
             paint.StrokeWidth = 3f;
