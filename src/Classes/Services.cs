@@ -14,8 +14,8 @@ namespace Alridor.Classes
     {
         async Task<JsonValue> Post(string url, object body)
         {
-            // The server here answers at once; as over a network, the reply never comes before
-            // the caller awaits it (a fragment awaiting in OnCreateView is resumed by then).
+            // Even a reply that is there at once comes only after the caller awaits it, as over
+            // a network (a fragment awaiting in OnCreateView is resumed by then).
             await Task.Yield();
             string text = await url.PostJsonAsync(body).ReceiveString().ConfigureAwait(false);
             return JsonValue.Parse(text);
