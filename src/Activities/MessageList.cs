@@ -42,8 +42,8 @@ namespace Alridor.Activities
         }
 
         /// <summary>
-        /// Marks the message list item in the Home menu before the activity check below, so this fails if the
-        /// fragment is not hosted by Home.
+        /// Marks the message list item in the Home menu before the activity check below, so this
+        /// fails if the fragment is not hosted by Home.
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {

@@ -48,8 +48,8 @@ namespace Alridor.Activities
         }
 
         /// <summary>
-        /// Marks the notification menu item on the Home activity before inflating, so the menu shows this screen
-        /// as selected.
+        /// Marks the notification menu item on the Home activity before inflating, so the menu
+        /// shows this screen as selected.
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
